@@ -1,0 +1,14 @@
+namespace SolriRix.PrintTicket
+{
+    /// <summary>
+    /// Vertical resolution; range 72 to 2400, default 600, same as the horizontal one.
+    /// </summary>
+    public class DefPageResolutionY
+    {
+        public const int lowerLimit = 72;
+        public const int upperLimit = 2400;
+        public const int defaultValue = 600;
+        public const string featureName = "PageResolution";
+        public const string scoredPropertyName = "ResolutionY";
+    }
+}
