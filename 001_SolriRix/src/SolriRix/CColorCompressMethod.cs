@@ -50,6 +50,10 @@ namespace SolriRix
                 }
                 return QbOpErrCode.QbErrSuccess;
             }
+            internal enum Value
+            {
+                LossyJPEG = 4
+            }
         }
     }
 }

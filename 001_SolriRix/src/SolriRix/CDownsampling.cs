@@ -52,6 +52,12 @@ namespace SolriRix
                 }
                 return QbOpErrCode.QbErrSuccess;
             }
+            internal enum Value
+            {
+                DownsamplingWith300dpi = 1,
+                DownsamplingWith600dpi = 2,
+                DownsamplingWith1200dpi = 3
+            }
         }
     }
 }

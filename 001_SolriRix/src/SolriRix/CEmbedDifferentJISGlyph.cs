@@ -49,6 +49,10 @@ namespace SolriRix
                 }
                 return QbOpErrCode.QbErrSuccess;
             }
+            internal enum Value
+            {
+                NonSubset = 0
+            }
         }
     }
 }

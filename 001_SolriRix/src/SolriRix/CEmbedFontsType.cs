@@ -49,6 +49,12 @@ namespace SolriRix
                 }
                 return QbOpErrCode.QbErrSuccess;
             }
+            internal enum Value
+            {
+                Off = 0,
+                FontsListForSystemFonts = 1,
+                AllSystemFonts = 2
+            }
         }
     }
 }

@@ -35,5 +35,10 @@ namespace SolriRix.PrintTicket {
             }
             return 0;
         }
+        internal enum Value
+        {
+            BySelectedObjectType = 1,
+            ByAllObjectType = 2
+        }
     }
 }

@@ -34,5 +34,10 @@ namespace SolriRix.PrintTicket {
             }
             return 0;
         }
+        internal enum Type
+        {
+            Disable = 0,
+            Enable = 1
+        }
     }
 }

@@ -35,5 +35,10 @@ namespace SolriRix.PrintTicket {
             }
             return 0;
         }
+        internal enum Type
+        {
+            DigitalSig = 2,
+            TimeStamp = 3
+        }
     }
 }

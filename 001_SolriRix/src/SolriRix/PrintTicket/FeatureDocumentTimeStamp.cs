@@ -866,10 +866,10 @@ namespace SolriRix.PrintTicket
 
         /// <summary>
         /// Recomputes this feature's bits in the shared conflict flag from the values currently
-        /// held. Only TimeStampFlag and TimeStampImprintType own bits here; any other identifier
-        /// leaves the flag unchanged. Other features read these bits in their own Check and Set
-        /// calls, so a value change that skips this call leaves them checking against a stale
-        /// state.
+        /// held. Only TimeStampFlag and TimeStampImprintType own bits here, the imprint bit only
+        /// while the stamp is enabled; any other identifier leaves the flag unchanged. Other
+        /// features read these bits in their own Check and Set calls, so a value change that skips
+        /// this call leaves them checking against a stale state.
         /// </summary>
         private void UpdateConflictManageFlag(SettingIdentifier identifier, ref long conflictManageFlag)
         {
@@ -893,14 +893,16 @@ namespace SolriRix.PrintTicket
                     conflictManageFlag = conflictManageFlag | 0x80000000L;
                 }
             }
-            else if (identifier == SettingIdentifier.TimeStampImprintType)
+            // The imprint bit follows the flag too, so it is recomputed when either changes.
+            if (identifier == SettingIdentifier.TimeStampFlag || identifier == SettingIdentifier.TimeStampImprintType)
             {
                 // Same clear-then-set pattern for the imprint bit. It works on a 64-bit mask, so
                 // the flag must stay a long. An int would lose this bit.
                 conflictManageFlag = conflictManageFlag & ~(0x0002000000000000L);
 
-                // Uses the stored imprint type, like the flag branch above.
-                int index = TimeStampImprintType.Get();
+                // Uses the stored imprint type, like the flag branch above; with the stamp
+                // disabled no imprint type sets the bit.
+                int index = (TimeStampFlag.Get() == (int)CTimeStampFlag.Type.Enable) ? TimeStampImprintType.Get() : 0;
 
                 // DigitalSig and TimeStamp both set the same bit. Any other imprint type leaves it
                 // cleared, because no default branch sets it.

@@ -404,7 +404,7 @@ namespace SolriRix.PrintTicket
                         conflictManageFlag |= 524288L;
                     }
 
-                    if (EmbedDifferentJISGlyph.Get() == (int)CEmbedDifferentJISGlyph.Value.NonSubset)
+                    if (EmbedBackslash.Get() == EmbedBackslashParamDef.Disable)
                     {
                         conflictManageFlag |= 1048576L;
                     }

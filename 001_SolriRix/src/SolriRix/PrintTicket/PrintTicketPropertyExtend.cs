@@ -146,6 +146,7 @@ namespace SolriRix.PrintTicket
 						if(m_IsByteCheck){
 								// Characters outside Shift_JIS still count toward the limit
 								// through the bytes written for their replacement character.
+								Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
 								int byteCount = Encoding.GetEncoding("Shift_JIS").GetByteCount(strValue);
 								if(byteCount > m_upperLimit){
 										return 2147483905L;

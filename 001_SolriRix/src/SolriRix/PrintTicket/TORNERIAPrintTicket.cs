@@ -243,8 +243,7 @@ namespace SolriRix.PrintTicket
             try
             {
                 hash.TryGetValue(str, out p);
-                // The public checks always use CheckTarget.Base.
-                ret = p.Check(identifier, iValue, CheckTarget.Base, ref conflict);
+                ret = p.Check(identifier, iValue, CheckTarget.All, ref conflict);
             }
             catch (Exception ex)
             {
@@ -271,7 +270,7 @@ namespace SolriRix.PrintTicket
             try
             {
                 hash.TryGetValue(str, out p);
-                ret = p.Check(identifier, strValue, CheckTarget.Base, ref conflict);
+                ret = p.Check(identifier, strValue, CheckTarget.All, ref conflict);
             }
             catch (Exception ex)
             {

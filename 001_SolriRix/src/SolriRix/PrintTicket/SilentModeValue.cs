@@ -1,0 +1,7 @@
+namespace SolriRix.PrintTicket
+{
+    enum SilentModeValue
+    {
+        On = SilentModeParamDef.Enable
+    }
+}
