@@ -2,9 +2,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using SolriRix;
 using SolriRix.PrintTicket;
 
 string dir = AppContext.BaseDirectory;
+// The logger stand-in (TORNERIACoreWrp.dll) lies beside the program and writes TORNERIACoreWrp.log there.
+Log.Init(dir.TrimEnd(Path.DirectorySeparatorChar));
 string id = "";
 long notSelect = 0;
 
@@ -59,3 +62,6 @@ engine.Get(SettingIdentifier.PageMediaSizeName, ref paperName);
 engine.Get(SettingIdentifier.PageMediaSizeWidth, ref width);
 engine.Get(SettingIdentifier.Title, ref title);
 Console.WriteLine($"PageMediaSizeName={paperName} width={width} Title=\"{title}\"");
+
+Log.Free();
+Console.WriteLine($"Log: {File.ReadAllLines(Path.Combine(dir, "TORNERIACoreWrp.log")).Length} lines in {Path.Combine(dir, "TORNERIACoreWrp.log")}");
