@@ -7,6 +7,5 @@ namespace PrinterExtensionLib
     /// <summary>
     /// The HRESULT is marshaled as an error code. A negative value means the operation failed.
     /// </summary>
-    [TypeIdentifier("91ce54ee-c67c-4b46-a4ff-99416f27a8bf", "PrinterExtensionLib.IPrintSchemaAsyncOperationEvent_CompletedEventHandler")]
     public delegate void IPrintSchemaAsyncOperationEvent_CompletedEventHandler([In, MarshalAs(UnmanagedType.Interface)] IPrintSchemaTicket pTicket, [In, MarshalAs(UnmanagedType.Error)] int hrOperation);
 }

@@ -12,7 +12,6 @@ namespace PrinterExtensionLib
     [Guid("5a577640-501d-4927-bcd0-5ef57a7ed175")]
     [ComImport]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
-    [TypeIdentifier]
     public interface IPrintSchemaCapabilities : IPrintSchemaElement
     {
         /// <summary>

@@ -12,7 +12,6 @@ namespace PrinterExtensionLib
     [Guid("ef189461-5d62-4626-8e57-ff83583c4826")]
     [ComImport]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
-    [TypeIdentifier]
     public interface IPrintSchemaFeature : IPrintSchemaDisplayableElement
     {
         [DispId(10002)]

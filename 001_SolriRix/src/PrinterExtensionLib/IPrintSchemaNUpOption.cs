@@ -11,7 +11,6 @@ namespace PrinterExtensionLib
     [Guid("1f6342f2-d848-42e3-8995-c10a9ef9a3ba")]
     [ComImport]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
-    [TypeIdentifier]
     public interface IPrintSchemaNUpOption : IPrintSchemaOption
     {
         [DispId(10401)]

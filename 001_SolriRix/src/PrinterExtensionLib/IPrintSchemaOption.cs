@@ -8,7 +8,6 @@ namespace PrinterExtensionLib
     [Guid("66bb2f51-5844-4997-8d70-4b7cc221cf92")]
     [ComImport]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
-    [TypeIdentifier]
     public interface IPrintSchemaOption : IPrintSchemaDisplayableElement
     {
         [DispId(10002)]

@@ -13,7 +13,6 @@ namespace PrinterExtensionLib
     [Guid("baecb0bd-a946-4771-bc30-e8b24f8d45c1")]
     [ComImport]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
-    [TypeIdentifier]
     public interface IPrintSchemaOptionCollection : IEnumerable
     {
         [DispId(10501)]

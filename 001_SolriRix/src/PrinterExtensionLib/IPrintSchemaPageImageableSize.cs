@@ -12,7 +12,6 @@ namespace PrinterExtensionLib
     [Guid("7c85bf5e-dc7c-4f61-839b-4107e1c9b68e")]
     [ComImport]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
-    [TypeIdentifier]
     public interface IPrintSchemaPageImageableSize : IPrintSchemaElement
     {
         [DispId(10002)]

@@ -10,7 +10,6 @@ namespace PrinterExtensionLib
     /// </summary>
     [Guid("68746729-f493-4830-a10f-69028774605d")]
     [ComImport]
-    [TypeIdentifier]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IPrintSchemaPageMediaSizeOption : IPrintSchemaOption
     {

@@ -22,6 +22,50 @@ namespace PrinterExtensionComAPI.COMWrappers
         // Caller to register custom events.
         private event EventHandler<SyvaVelEventArgs> m_onDriverEvent;
 
+        /// <summary>
+        /// Driver events of the enabled driver. The receiver is attached to the COM manager with
+        /// the first subscriber and detached after the last.
+        /// </summary>
+        public event EventHandler<SyvaVelEventArgs> OnDriverEvent
+        {
+            add
+            {
+                Log.TRACE(this.GetType().Name, MethodBase.GetCurrentMethod().Name, "START");
+                try
+                {
+                    if (m_onDriverEvent == null)
+                    {
+                        m_Manager.OnDriverEvent += OnDriverEventReceiver;
+                    }
+                    m_onDriverEvent += value;
+                }
+                catch (Exception e)
+                {
+                    Log.FATAL(this.GetType().Name, MethodBase.GetCurrentMethod().Name, "Exception,{0}", e.ToString());
+                    return;
+                }
+                Log.TRACE(this.GetType().Name, MethodBase.GetCurrentMethod().Name, "END");
+            }
+            remove
+            {
+                Log.TRACE(this.GetType().Name, MethodBase.GetCurrentMethod().Name, "START");
+                try
+                {
+                    m_onDriverEvent -= value;
+                    if (m_onDriverEvent == null)
+                    {
+                        m_Manager.OnDriverEvent -= OnDriverEventReceiver;
+                    }
+                }
+                catch (Exception e)
+                {
+                    Log.FATAL(this.GetType().Name, MethodBase.GetCurrentMethod().Name, "Exception,{0}", e.ToString());
+                    return;
+                }
+                Log.TRACE(this.GetType().Name, MethodBase.GetCurrentMethod().Name, "END");
+            }
+        }
+
         //Receiver to handle the events
         private void OnDriverEventReceiver(IPrinterExtensionEventArgs pEventArgs)
         {

@@ -20,7 +20,7 @@ namespace PrinterExtensionComAPI.COMWrappers
         private PrintSchemaAsyncOperation m_AsyncOperation;
 
         /// <summary>
-        /// Declared but not raised by any code in this class.
+        /// Raised when the operation's own Completed event arrives, with the ticket wrapped.
         /// </summary>
         public event EventHandler<TORNERIAPrintSchemaAsyncOperationEventArgs> Completed;
 
@@ -29,6 +29,48 @@ namespace PrinterExtensionComAPI.COMWrappers
         /// </summary>
         internal TORNERIAPrintSchemaAsyncOperation()
         {
+        }
+
+        /// <summary>
+        /// Initialize the used properties
+        /// </summary>
+        /// <param name="asyncOperation">PrintSchemaAsyncOperation interface</param>
+        /// <returns></returns>
+        public bool Initialize(PrintSchemaAsyncOperation asyncOperation)
+        {
+            Log.TRACE(this.GetType().Name, MethodBase.GetCurrentMethod().Name, "START");
+            try
+            {
+                m_AsyncOperation = asyncOperation;
+                m_AsyncOperation.Completed += OnCompleted;
+            }
+            catch (Exception e)
+            {
+                Log.FATAL(this.GetType().Name, MethodBase.GetCurrentMethod().Name, "Exception,{0}", e.ToString());
+                return false;
+            }
+            Log.TRACE(this.GetType().Name, MethodBase.GetCurrentMethod().Name, "END");
+            return true;
+        }
+
+        //Receiver of the operation's Completed event
+        private void OnCompleted(IPrintSchemaTicket pTicket, int hrOperation)
+        {
+            Log.TRACE(this.GetType().Name, MethodBase.GetCurrentMethod().Name, "START");
+            try
+            {
+                TORNERIAPrintSchemaTicket ticket = new TORNERIAPrintSchemaTicket();
+                ticket.Initialize(pTicket);
+                TORNERIAPrintSchemaAsyncOperationEventArgs eventArgs = new TORNERIAPrintSchemaAsyncOperationEventArgs();
+                eventArgs.Initialize(ticket, hrOperation);
+                Completed?.Invoke(this, eventArgs);
+            }
+            catch (Exception e)
+            {
+                Log.FATAL(this.GetType().Name, MethodBase.GetCurrentMethod().Name, "Exception,{0}", e.ToString());
+                return;
+            }
+            Log.TRACE(this.GetType().Name, MethodBase.GetCurrentMethod().Name, "END");
         }
 
         /// <summary>

@@ -271,7 +271,7 @@ namespace PrinterExtensionComAPI.COMWrappers
             Log.DEBUG(this.GetType().Name, MethodBase.GetCurrentMethod().Name, "bstrName:{0}", bstrName);
             try
             {
-                SyvaVelLibIStreamAdapter adapter = new SyvaVelLibIStreamAdapter();
+                TORNERIAComIStreamAdapter adapter = new TORNERIAComIStreamAdapter();
                 // Unlike the getters above, a failure returns null instead of throwing, so callers
                 // must check for null.
                 adapter.Initialize(m_PropertyBag.GetReadStream(bstrName), false, true, true);
