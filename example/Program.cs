@@ -63,5 +63,7 @@ engine.Get(SettingIdentifier.PageMediaSizeWidth, ref width);
 engine.Get(SettingIdentifier.Title, ref title);
 Console.WriteLine($"PageMediaSizeName={paperName} width={width} Title=\"{title}\"");
 
+PrinterExtensionFlow.Run(dir);
+
 Log.Free();
 Console.WriteLine($"Log: {File.ReadAllLines(Path.Combine(dir, "TORNERIACoreWrp.log")).Length} lines in {Path.Combine(dir, "TORNERIACoreWrp.log")}");
