@@ -63,6 +63,7 @@ engine.Get(SettingIdentifier.PageMediaSizeWidth, ref width);
 engine.Get(SettingIdentifier.Title, ref title);
 Console.WriteLine($"PageMediaSizeName={paperName} width={width} Title=\"{title}\"");
 
+ViewModelDemo.Run(engine);
 PrinterExtensionFlow.Run(dir);
 
 Log.Free();

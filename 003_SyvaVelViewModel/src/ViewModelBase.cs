@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-using SyvaVel.Model;
+using SolriRix;
 
 namespace SyvaVel.ViewModel
 {
