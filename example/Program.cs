@@ -7,6 +7,8 @@ using SolriRix.PrintTicket;
 
 string dir = AppContext.BaseDirectory;
 // The logger stand-in (TORNERIACoreWrp.dll) lies beside the program and writes TORNERIACoreWrp.log there.
+string logFile = Path.Combine(dir, "TORNERIACoreWrp.log");
+File.Delete(logFile);
 Log.Init(dir.TrimEnd(Path.DirectorySeparatorChar));
 string id = "";
 long notSelect = 0;
@@ -19,12 +21,12 @@ using (Stream caps = File.OpenRead(Path.Combine(dir, "PrintCapabilities.xml")))
 }
 
 string title = "";
-int version = 0;
+int colorType = 0;
 Console.WriteLine($"SetString Title: {TORNERIAPrintTicket.SolriRix_SetString(id, SettingIdentifier.Title, "Quarterly report", CheckTarget.All):X}");
 Console.WriteLine($"GetString Title: {TORNERIAPrintTicket.SolriRix_GetString(id, SettingIdentifier.Title, ref title):X} \"{title}\"");
 Console.WriteLine($"SetValue ColorType: {TORNERIAPrintTicket.SolriRix_SetValue(id, SettingIdentifier.ColorType, ColorTypeParamDef.GrayScale, CheckTarget.All):X}");
-TORNERIAPrintTicket.SolriRix_GetValue(id, SettingIdentifier.ColorType, ref version);
-Console.WriteLine($"GetValue ColorType: {version}");
+TORNERIAPrintTicket.SolriRix_GetValue(id, SettingIdentifier.ColorType, ref colorType);
+Console.WriteLine($"GetValue ColorType: {colorType}");
 string pdfVersion = "";
 TORNERIAPrintTicket.SolriRix_GetString(id, SettingIdentifier.PDFVersion, ref pdfVersion);
 Console.WriteLine($"GetString PDFVersion: {pdfVersion}");
@@ -67,4 +69,4 @@ ViewModelDemo.Run(engine);
 PrinterExtensionFlow.Run(dir);
 
 Log.Free();
-Console.WriteLine($"Log: {File.ReadAllLines(Path.Combine(dir, "TORNERIACoreWrp.log")).Length} lines in {Path.Combine(dir, "TORNERIACoreWrp.log")}");
+Console.WriteLine($"Log: {File.ReadAllLines(logFile).Length} lines in {logFile}");
