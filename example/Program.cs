@@ -43,7 +43,7 @@ Console.WriteLine($"SetValue StandardType=0: {TORNERIAPrintTicket.SolriRix_SetVa
 Stream saved = new MemoryStream();
 Console.WriteLine($"SolriRix_Save: {TORNERIAPrintTicket.SolriRix_Save(id, ref saved):X} ({saved.Length} bytes)");
 TORNERIAPrintTicket.SolriRix_Delete(id);
-Console.WriteLine($"GetValue after SolriRix_Delete: {TORNERIAPrintTicket.SolriRix_GetValue(id, SettingIdentifier.ColorType, ref version)}");
+Console.WriteLine($"GetValue after SolriRix_Delete: {TORNERIAPrintTicket.SolriRix_GetValue(id, SettingIdentifier.ColorType, ref colorType)}");
 
 // Paper sizes are reached through an instance of the engine.
 TORNERIAPrintTicket engine = new TORNERIAPrintTicket();
