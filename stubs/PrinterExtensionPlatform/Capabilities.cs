@@ -152,7 +152,7 @@ namespace PrinterExtensionPlatform
         /// </summary>
         internal static XName PropertyName(XElement element, XName property)
         {
-            XElement value = element == null ? null : FindNamed(element, Psf + "Property", property)?.Element(Psf + "Value");
+            XElement value = ValueOf(element, Psf + "Property", property);
             return value == null ? null : ResolveQName(value, value.Value.Trim());
         }
     }
@@ -216,12 +216,12 @@ namespace PrinterExtensionPlatform
         /// </summary>
         internal uint Scored(string property)
         {
-            return uint.Parse(FindNamed(Element, Psf + "ScoredProperty", Psk + property).Element(Psf + "Value").Value);
+            return uint.Parse(ValueOf(Element, Psf + "ScoredProperty", Psk + property).Value);
         }
 
         internal static string Label(XElement element)
         {
-            return element == null ? null : FindNamed(element, Psf + "Property", Psk + "DisplayName")?.Element(Psf + "Value")?.Value;
+            return ValueOf(element, Psf + "Property", Psk + "DisplayName")?.Value;
         }
     }
 
@@ -289,7 +289,7 @@ namespace PrinterExtensionPlatform
 
         private static uint Value(XElement parent, string property)
         {
-            return uint.Parse(FindNamed(parent, Psf + "Property", Psk + property).Element(Psf + "Value").Value);
+            return uint.Parse(ValueOf(parent, Psf + "Property", Psk + property).Value);
         }
     }
 }

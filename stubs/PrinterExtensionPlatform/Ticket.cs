@@ -138,6 +138,14 @@ namespace PrinterExtensionPlatform
             return parent.Elements(kind).FirstOrDefault(e => NameOf(e) == name);
         }
 
+        /// <summary>
+        /// The psf:Value of the named child of that kind, or null where either is missing.
+        /// </summary>
+        internal static XElement ValueOf(XElement parent, XName kind, XName name)
+        {
+            return parent == null ? null : FindNamed(parent, kind, name)?.Element(Psf + "Value");
+        }
+
         internal static XName NameOf(XElement element)
         {
             return ResolveQName(element, (string)element.Attribute("name"));
