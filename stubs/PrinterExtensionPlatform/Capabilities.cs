@@ -203,7 +203,7 @@ namespace PrinterExtensionPlatform
         {
             get
             {
-                XName constrained = Feature.PropertyName(Element, Psk + "Constrained");
+                XName constrained = ResolveQName(Element, (string)Element.Attribute("constrained"));
                 if (constrained == Psk + "PrintTicketSettings") return tagPrintSchemaConstrainedSetting.PrintSchemaConstrainedSetting_PrintTicket;
                 if (constrained == Psk + "AdminSettings") return tagPrintSchemaConstrainedSetting.PrintSchemaConstrainedSetting_Admin;
                 if (constrained == Psk + "DeviceSettings") return tagPrintSchemaConstrainedSetting.PrintSchemaConstrainedSetting_Device;

@@ -128,6 +128,8 @@ namespace SolriRix.Tests
             ISPDPrintSchemaCapabilities caps = Event().PrintSchemaTicket.GetCapabilities();
             ISPDPrintSchemaFeature feature = caps.GetFeatureByKeyName("PageMediaSize");
             Assert.Equal(new[] { "ISOA4", "NorthAmericaLetter", "CustomMediaSize" }, caps.GetOptions(feature).Select(o => o.Name));
+            Assert.Equal(new[] { TORNERIAPrintSchemaConstrainedSetting.None, TORNERIAPrintSchemaConstrainedSetting.None, TORNERIAPrintSchemaConstrainedSetting.Device },
+                caps.GetOptions(feature).Select(o => o.Constrained));
             Assert.Equal("ISOA4", caps.GetSelectedOptionInPrintTicket(feature).Name);
             Assert.Equal((1u, 999u), (caps.JobCopiesAllDocumentsMinValue, caps.JobCopiesAllDocumentsMaxValue));
             ISPDPrintSchemaPageImageableSize size = caps.PageImageableSize;
