@@ -264,6 +264,19 @@ namespace SolriRix.Tests
         }
 
         [Fact]
+        public void PdfVersion_TextThatIsNotMajorDotMinorAnswersTheFailureCode()
+        {
+            TORNERIAPrintTicket engine = Engine(Text(EmptyTicket), true, out long result);
+            long flag = 0;
+            string version = "";
+            Assert.Equal(0x80000000L, engine.Set(SettingIdentifier.PDFVersion, "2", ref flag));
+            Assert.Equal(0x80000000L, engine.Check(SettingIdentifier.PDFVersion, "2", CheckTarget.All, ref flag));
+            Assert.Equal(0x80000000L, engine.Check(SettingIdentifier.PDFVersion, "x.0", CheckTarget.All, ref flag));
+            engine.Get(SettingIdentifier.PDFVersion, ref version);
+            Assert.Equal("2.0", version);
+        }
+
+        [Fact]
         public void CheckTargetAliases_RunTheFeatureConflictCheck()
         {
             TORNERIAPrintTicket engine = Engine(Text(EmptyTicket), true, out long result);

@@ -92,21 +92,19 @@ namespace PrinterExtensionComAPI.COMWrappers
         { 
             Log.TRACE(this.GetType().Name, MethodBase.GetCurrentMethod().Name, "START");
             Log.DEBUG(this.GetType().Name, MethodBase.GetCurrentMethod().Name, "bstrName:{0}", bstrName);
+            IntPtr bufferptr = IntPtr.Zero;
             try
             {
                 UInt32 size = 0;
                 // Holds one pointer; the COM call writes the address of a CoTaskMem buffer it
-                // allocates into this slot.
-                IntPtr bufferptr = Marshal.AllocCoTaskMem((int)IntPtr.Size);
+                // allocates into this slot, which starts empty.
+                bufferptr = Marshal.AllocCoTaskMem((int)IntPtr.Size);
+                Marshal.WriteIntPtr(bufferptr, IntPtr.Zero);
                 m_PropertyBag.GetBytes(bstrName, out size, bufferptr);
                 Byte[] temp = new Byte[size];
                 // Copies size bytes out of the callee's buffer; with size 0 the result is an empty
                 // array.
                 Marshal.Copy(Marshal.ReadIntPtr(bufferptr), temp, 0, (int)size);
-                // Both the callee's buffer and the pointer slot are freed, in that order, but only
-                // on success; if the call or copy throws, neither is freed.
-                Marshal.FreeCoTaskMem(Marshal.ReadIntPtr(bufferptr));
-                Marshal.FreeCoTaskMem(bufferptr);
                 Log.TRACE(this.GetType().Name, MethodBase.GetCurrentMethod().Name, "END");
                 return temp;
             }
@@ -114,6 +112,16 @@ namespace PrinterExtensionComAPI.COMWrappers
             {
                 Log.FATAL(this.GetType().Name, MethodBase.GetCurrentMethod().Name, "Exception,{0}", e.ToString());
                 throw new ArgumentException("bstrName");
+            }
+            finally
+            {
+                // Both the callee's buffer and the pointer slot are freed, in that order, also when
+                // the call or copy throws.
+                if (bufferptr != IntPtr.Zero)
+                {
+                    Marshal.FreeCoTaskMem(Marshal.ReadIntPtr(bufferptr));
+                    Marshal.FreeCoTaskMem(bufferptr);
+                }
             }
         }
 

@@ -192,8 +192,8 @@ namespace SolriRix.PrintTicket
                     }
 
                     {
-                        // Expects exactly "major.minor". With no dot, PDFValue[1] is out of range
-                        // and throws; with extra dots the remaining parts are ignored.
+                        // Expects "major.minor". With no dot this is the failure code; with extra
+                        // dots the remaining parts are ignored.
                         string[] PDFValue = strValue.Split(new[] { '.' });
                         int PDFMajorValue;
                         int PDFMinorValue;
@@ -201,7 +201,7 @@ namespace SolriRix.PrintTicket
                         {
                             return 0x80000000L;
                         }
-                        if (!int.TryParse(PDFValue[1], out PDFMinorValue))
+                        if (PDFValue.Length < 2 || !int.TryParse(PDFValue[1], out PDFMinorValue))
                         {
                             return 0x80000000L;
                         }
@@ -264,8 +264,7 @@ namespace SolriRix.PrintTicket
         }
 
         /// <summary>
-        /// Unlike Set, the PDFVersion branch uses int.Parse with no guard. Text that is not a
-        /// number throws instead of returning the failure code.
+        /// As in Set, PDFVersion text that is not "major.minor" returns the failure code.
         /// </summary>
         public override long Check(SettingIdentifier identifier, string strValue, CheckTarget checkTarget, long conflictManageFlag, ref long conflictedFlag)
         {
@@ -293,11 +292,17 @@ namespace SolriRix.PrintTicket
                         }
                     }
                     string[] PDFValue = strValue.Split(new[] { '.' });
+                    int PDFMajorValue;
+                    int PDFMinorValue;
+                    if (!int.TryParse(PDFValue[0], out PDFMajorValue) || PDFValue.Length < 2 || !int.TryParse(PDFValue[1], out PDFMinorValue))
+                    {
+                        return 0x80000000L;
+                    }
 
-                    hr = PDFMajorVersion.Check(int.Parse(PDFValue[0]), checkTarget, conflictManageFlag, m_bIgonoreNotRecommendConflict, ref conflictedFlag);
+                    hr = PDFMajorVersion.Check(PDFMajorValue, checkTarget, conflictManageFlag, m_bIgonoreNotRecommendConflict, ref conflictedFlag);
                     if (hr == 0x00000000)
                     {
-                        hr = PDFMinorVersion.Check(int.Parse(PDFValue[1]), checkTarget, conflictManageFlag, m_bIgonoreNotRecommendConflict, ref conflictedFlag);
+                        hr = PDFMinorVersion.Check(PDFMinorValue, checkTarget, conflictManageFlag, m_bIgonoreNotRecommendConflict, ref conflictedFlag);
                     }
                     break;
                 default:

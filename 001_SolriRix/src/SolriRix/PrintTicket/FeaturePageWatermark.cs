@@ -458,9 +458,10 @@ namespace SolriRix.PrintTicket
         } // Set
 
         /// <summary>
-        /// Tests an integer value without storing it. For WatermarkType, the clashing bits from the
-        /// cross-feature check are written to conflictedFlag, and the check stops there with that
-        /// error. The return is the error code for an identifier this feature does not manage.
+        /// Tests an integer value without storing it. For WatermarkType and WatermarkCA, the
+        /// clashing bits from the cross-feature check are written to conflictedFlag, and the check
+        /// stops there with that error. The return is the error code for an identifier this feature
+        /// does not manage.
         /// </summary>
         public override long Check(SettingIdentifier identifier, int iValue, CheckTarget checkTarget, long conflictManageFlag, ref long conflictedFlag)
         {
@@ -501,9 +502,7 @@ namespace SolriRix.PrintTicket
                 case SettingIdentifier.WatermarkCA:
                     if (checkTarget == CheckTarget.Default || checkTarget == CheckTarget.Conflict)
                     {
-                        long lFlag = 0;
-
-                        lReturn = CheckConflictWatermarkCA(iValue, conflictManageFlag, ref lFlag);
+                        lReturn = CheckConflictWatermarkCA(iValue, conflictManageFlag, ref conflictedFlag);
 
                         if (lReturn != 0)
                             break;

@@ -100,11 +100,14 @@ namespace SolriRix.PrintTicket
                 {
                     if (!String.IsNullOrEmpty(strTemp)) strTemp += ",";
 
-                    // Only the regex calls are inside the try, so a single number beyond int range
-                    // throws OverflowException to the caller.
-                    int num = int.Parse(fromArray[i]);
-                    num = num == 0 ? 1 : num;                   //数値のシフト
-                    string str = num.ToString();
+                    // As in a range, digits beyond int range fail TryParse and are kept as written.
+                    int num;
+                    string str = fromArray[i];                  //変換しない文字
+                    if (int.TryParse(fromArray[i], out num))
+                    {
+                        num = num == 0 ? 1 : num;               //数値のシフト
+                        str = num.ToString();
+                    }
 
                     strTemp += str + "-" + str;
                 }

@@ -360,7 +360,7 @@ namespace SolriRix.PrintTicket
                                     new XAttribute("name", pskPrefix + ":" + keywordName)
                                     ));
                     paramInitElement = PropertyUtil.GetElement(PrintTicket, "ParameterInit", keywordName, pskPrefix);
-                    if (gotElement == null)
+                    if (paramInitElement == null)
                     {
                         return HR_WPS_NO_SELECT;
                     }
