@@ -15,7 +15,7 @@ namespace SolriRix.PrintTicket {
             m_scoredPropertyName = "EncryptLevel";
         }
         /// <summary>
-        /// Copies the conflict flags for num from the encryption level table. Returns 2147483648 if
+        /// Copies the conflict flags for num from the encryption level table. Returns 0x80000000 if
         /// the lookup throws and 0 on success.
         /// </summary>
         internal override long GetCheckConflictFlag(int num, bool bIgnore, out long checkFlag, out long bitFlag) {
@@ -30,7 +30,7 @@ namespace SolriRix.PrintTicket {
             }
             catch
             {
-                return 2147483648L;
+                return 0x80000000L;
             }
             return 0;
         }

@@ -18,7 +18,7 @@ namespace SolriRix.PrintTicket {
             m_scoredPropertyName = "OutputPath";
         }
         /// <summary>
-        /// Returns 0 when the value is a token alone. Returns 2147483907 when a token is followed
+        /// Returns 0 when the value is a token alone. Returns 0x80000103 when a token is followed
         /// by anything other than a separator. Otherwise returns the base class result.
         /// </summary>
         internal override long CheckString(string strValue) {
@@ -66,7 +66,7 @@ namespace SolriRix.PrintTicket {
                 }
                 else
                 {
-                    return 2147483907L;
+                    return 0x80000103L;
                 }
             }
             else

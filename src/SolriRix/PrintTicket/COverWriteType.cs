@@ -16,7 +16,7 @@ namespace SolriRix.PrintTicket {
             m_scoredPropertyName = "OverWriteType";
         }
         /// <summary>
-        /// Copies the conflict and bit flags for num from the overwrite table. Returns 2147483648
+        /// Copies the conflict and bit flags for num from the overwrite table. Returns 0x80000000
         /// if the lookup throws and 0 otherwise. bIgnore is not used here.
         /// </summary>
         internal override long GetCheckConflictFlag(int num, bool bIgnore, out long checkFlag, out long bitFlag) {
@@ -31,7 +31,7 @@ namespace SolriRix.PrintTicket {
             }
             catch
             {
-                return 2147483648L;
+                return 0x80000000L;
             }
             return 0;
         }

@@ -17,7 +17,7 @@ namespace SolriRix.PrintTicket {
         }
         /// <summary>
         /// Copies the conflict and bit flags for num from the object compression table. Returns
-        /// 2147483648 if the lookup throws and 0 otherwise.
+        /// 0x80000000 if the lookup throws and 0 otherwise.
         /// </summary>
         internal override long GetCheckConflictFlag(int num, bool bIgnore, out long checkFlag, out long bitFlag) {
             checkFlag = 0;
@@ -31,7 +31,7 @@ namespace SolriRix.PrintTicket {
             }
             catch
             {
-                return 2147483648L;
+                return 0x80000000L;
             }
             return 0;
         }

@@ -17,7 +17,7 @@ namespace SolriRix.PrintTicket {
         }
         /// <summary>
         /// The table key depends only on bit 512 of num: key 0 if set, key 1 if clear. A thrown
-        /// exception returns 2147483648.
+        /// exception returns 0x80000000.
         /// </summary>
         internal override long GetCheckConflictFlag(int num, bool bIgnore, out long checkFlag, out long bitFlag) {
             checkFlag = 0;
@@ -36,16 +36,16 @@ namespace SolriRix.PrintTicket {
                 checkFlag = flag.ConflictFlag;
                 bitFlag = flag.BitFlag;
 
-                // When bIgnore is set, bit 32 is masked out of checkFlag, so that one conflict is
+                // When bIgnore is set, the PDF 2.0 bit is masked out of checkFlag, so that one conflict is
                 // suppressed while the others remain.
                 if (bIgnore)
                 {
-                    checkFlag = (checkFlag & (~32L));
+                    checkFlag = (checkFlag & (~TORNERIAConflict.BIT_FLAG_PDFVERSION_20));
                 }
             }
             catch
             {
-                return 2147483648L;
+                return 0x80000000L;
             }
             return 0;
         }

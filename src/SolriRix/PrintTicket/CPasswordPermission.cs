@@ -35,16 +35,16 @@ namespace SolriRix.PrintTicket {
                 checkFlag = flag.ConflictFlag;
                 bitFlag = flag.BitFlag;
 
-                // With bIgnore set, bit 32 is cleared from the conflict flag so that conflict is
+                // With bIgnore set, the PDF 2.0 bit is cleared from the conflict flag so that conflict is
                 // not reported. Bit flags are kept.
                 if (bIgnore)
                 {
-                    checkFlag = (checkFlag & (~32L));
+                    checkFlag = (checkFlag & (~TORNERIAConflict.BIT_FLAG_PDFVERSION_20));
                 }
             }
             catch
             {
-                return 2147483648L;
+                return 0x80000000L;
             }
             return 0;
         }

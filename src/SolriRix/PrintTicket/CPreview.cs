@@ -16,7 +16,7 @@ namespace SolriRix.PrintTicket {
             m_scoredPropertyName = "Preview";
         }
         /// <summary>
-        /// Fills checkFlag and bitFlag from the preview conflict table. Returns 2147483648 if the
+        /// Fills checkFlag and bitFlag from the preview conflict table. Returns 0x80000000 if the
         /// lookup throws and 0 otherwise.
         /// </summary>
         internal override long GetCheckConflictFlag(int num, bool bIgnore, out long checkFlag, out long bitFlag) {
@@ -31,7 +31,7 @@ namespace SolriRix.PrintTicket {
             }
             catch
             {
-                return 2147483648L;
+                return 0x80000000L;
             }
             return 0;
         }

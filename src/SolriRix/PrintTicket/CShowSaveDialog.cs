@@ -18,7 +18,7 @@ namespace SolriRix.PrintTicket {
 
         /// <summary>
         /// Reads the conflict flags for num from the save-dialog table. Any exception during the
-        /// lookup yields 2147483648, and success yields 0.
+        /// lookup yields 0x80000000, and success yields 0.
         /// </summary>
         internal override long GetCheckConflictFlag(int num, bool bIgnore, out long checkFlag, out long bitFlag) {
             checkFlag = 0;
@@ -32,7 +32,7 @@ namespace SolriRix.PrintTicket {
             }
             catch
             {
-                return 2147483648L;
+                return 0x80000000L;
             }
             return 0;
         }

@@ -16,7 +16,7 @@ namespace SolriRix.PrintTicket {
         }
         /// <summary>
         /// Reads the conflict flags for num from the standard type table. Any exception returns
-        /// 2147483648.
+        /// 0x80000000.
         /// </summary>
         internal override long GetCheckConflictFlag(int num, bool bIgnore, out long checkFlag, out long bitFlag) {
             checkFlag = 0;
@@ -30,7 +30,7 @@ namespace SolriRix.PrintTicket {
             }
             catch
             {
-                return 2147483648L;
+                return 0x80000000L;
             }
             return 0;
         }

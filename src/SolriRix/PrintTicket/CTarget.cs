@@ -45,10 +45,10 @@ namespace SolriRix.PrintTicket
                     TORNERIAConflict.conflictTargetTable.TryGetValue((int)1, out flagOfBitAndConflict);
                     checkFlag = flagOfBitAndConflict.ConflictFlag;
                     bitFlag = flagOfBitAndConflict.BitFlag;
-                    // When not-recommended conflicts are ignored, bit 0x20 is cleared from the
+                    // When not-recommended conflicts are ignored, the PDF 2.0 bit is cleared from the
                     // check flag, so only that bit is waived.
                     if (bIgnore){
-                        checkFlag &= ~0x20L;
+                        checkFlag &= ~TORNERIAConflict.BIT_FLAG_PDFVERSION_20;
                     }
 
                 }

@@ -15,7 +15,7 @@ namespace SolriRix.PrintTicket {
             m_scoredPropertyName = "TimeStampFlag";
         }
         /// <summary>
-        /// Fills checkFlag and bitFlag from the timestamp flag table. Returns 2147483648 if the
+        /// Fills checkFlag and bitFlag from the timestamp flag table. Returns 0x80000000 if the
         /// lookup throws.
         /// </summary>
         internal override long GetCheckConflictFlag(int num, bool bIgnore, out long checkFlag, out long bitFlag) {
@@ -30,7 +30,7 @@ namespace SolriRix.PrintTicket {
             }
             catch
             {
-                return 2147483648L;
+                return 0x80000000L;
             }
             return 0;
         }

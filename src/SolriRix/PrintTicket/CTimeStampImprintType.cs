@@ -17,7 +17,7 @@ namespace SolriRix.PrintTicket {
         }
         /// <summary>
         /// The lookup uses conflictTimeStampVisibleSignTable, not a table named after imprint type.
-        /// Returns 2147483648 on an exception.
+        /// Returns 0x80000000 on an exception.
         /// </summary>
         internal override long GetCheckConflictFlag(int num, bool bIgnore, out long checkFlag, out long bitFlag) {
             checkFlag = 0;
@@ -31,7 +31,7 @@ namespace SolriRix.PrintTicket {
             }
             catch
             {
-                return 2147483648L;
+                return 0x80000000L;
             }
             return 0;
         }

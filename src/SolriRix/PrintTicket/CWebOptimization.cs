@@ -15,7 +15,7 @@ namespace SolriRix.PrintTicket {
             m_scoredPropertyName = "WebOptimization";
         }
         /// <summary>
-        /// Fills the conflict and bit flags from the web optimization table. Returns 2147483648 on
+        /// Fills the conflict and bit flags from the web optimization table. Returns 0x80000000 on
         /// an exception and 0 otherwise.
         /// </summary>
         internal override long GetCheckConflictFlag(int num, bool bIgnore, out long checkFlag, out long bitFlag) {
@@ -30,7 +30,7 @@ namespace SolriRix.PrintTicket {
             }
             catch
             {
-                return 2147483648L;
+                return 0x80000000L;
             }
             return 0;
         }

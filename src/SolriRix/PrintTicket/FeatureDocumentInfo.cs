@@ -325,21 +325,21 @@ namespace SolriRix.PrintTicket
             switch (identifier)
             {
                 case SettingIdentifier.Title:
-                    conflictManageFlag &= ~(0x100000000L);
+                    conflictManageFlag &= ~(TORNERIAConflict.BIT_FLAG_TITLE_EMPTY);
                     // Only the exact empty string sets this flag; a null title leaves it cleared.
                     if (this.Title.Get() == "")
                     {
-                        conflictManageFlag |= (0x100000000L);
+                        conflictManageFlag |= (TORNERIAConflict.BIT_FLAG_TITLE_EMPTY);
                     }
                     break;
 
                 case SettingIdentifier.Target:
-                    conflictManageFlag &= ~(0x200000000L);
-                    conflictManageFlag &= ~(0x400000000L);
-                    conflictManageFlag &= ~(0x800000000L);
-                    conflictManageFlag &= ~(0x1000000000L);
-                    conflictManageFlag &= ~(0x2000000000L);
-                    conflictManageFlag &= ~(0x4000000000L);
+                    conflictManageFlag &= ~(TORNERIAConflict.BIT_FLAG_TARGET_INFO_PRODUCERFLAG_ON);
+                    conflictManageFlag &= ~(TORNERIAConflict.BIT_FLAG_TARGET_INFO_CREATORMODEFLAG_ON);
+                    conflictManageFlag &= ~(TORNERIAConflict.BIT_FLAG_TARGET_INFO_KEYWORDFLAG_ON);
+                    conflictManageFlag &= ~(TORNERIAConflict.BIT_FLAG_TARGET_INFO_SUBJECTFLAG_ON);
+                    conflictManageFlag &= ~(TORNERIAConflict.BIT_FLAG_TARGET_INFO_AUTHOREFLAG_ON);
+                    conflictManageFlag &= ~(TORNERIAConflict.BIT_FLAG_TARGET_INFO_TITLEFLAG_ON);
 
                     // Each Target bit maps to one flag, with the highest Target bit going to the
                     // lowest flag. For example, Target 0x21 (32 + 1) sets 0x200000000 and
@@ -347,27 +347,27 @@ namespace SolriRix.PrintTicket
                     // ignored.
                     if ((this.Target.Get() & 32) > 0)
                     {
-                        conflictManageFlag |= 0x200000000L;
+                        conflictManageFlag |= TORNERIAConflict.BIT_FLAG_TARGET_INFO_PRODUCERFLAG_ON;
                     }
                     if ((this.Target.Get() & 16) > 0)
                     {
-                        conflictManageFlag |= 0x400000000L;
+                        conflictManageFlag |= TORNERIAConflict.BIT_FLAG_TARGET_INFO_CREATORMODEFLAG_ON;
                     }
                     if ((this.Target.Get() & 8) > 0)
                     {
-                        conflictManageFlag |= 0x800000000L;
+                        conflictManageFlag |= TORNERIAConflict.BIT_FLAG_TARGET_INFO_KEYWORDFLAG_ON;
                     }
                     if ((this.Target.Get() & 4) > 0)
                     {
-                        conflictManageFlag |= 0x1000000000L;
+                        conflictManageFlag |= TORNERIAConflict.BIT_FLAG_TARGET_INFO_SUBJECTFLAG_ON;
                     }
                     if ((this.Target.Get() & 2) > 0)
                     {
-                        conflictManageFlag |= 0x2000000000L;
+                        conflictManageFlag |= TORNERIAConflict.BIT_FLAG_TARGET_INFO_AUTHOREFLAG_ON;
                     }
                     if ((this.Target.Get() & 1) > 0)
                     {
-                        conflictManageFlag |= 0x4000000000L;
+                        conflictManageFlag |= TORNERIAConflict.BIT_FLAG_TARGET_INFO_TITLEFLAG_ON;
                     }
                     break;
 

@@ -11,16 +11,16 @@ namespace SolriRix.PrintTicket {
     class FeatureDocumentInitialInfo : FeatureProperty {
         const Int64 ERROR_SUCCESS = 0L;
         /// <summary>
-        /// 2147483648 is 0x80000000. Held in an Int64, it stays positive, so comparisons with
+        /// Held in an Int64, 0x80000000 stays positive, so comparisons with
         /// ERROR_SUCCESS are plain value tests.
         /// </summary>
-        const Int64 ERROR_FAIL = 2147483648L;
+        const Int64 ERROR_FAIL = 0x80000000L;
         /// <summary>
-        /// A single bit, 2^46 = 70368744177664, inside the 64-bit conflict mask that is shared with
+        /// A single bit, 2^46, inside the 64-bit conflict mask that is shared with
         /// other features. It must not overlap any other feature's bit, or clearing it in
         /// UpdateConflictManageFlag would also wipe theirs.
         /// </summary>
-        const Int64 INITIAL_MANAGE_FLAG = 70368744177664L;
+        const Int64 INITIAL_MANAGE_FLAG = TORNERIAConflict.BIT_FLAG_ENFORCE_ENTRY;
         /// <summary>
         /// Only this exact value counts as off. Any other InitialEnforce value sets
         /// INITIAL_MANAGE_FLAG.

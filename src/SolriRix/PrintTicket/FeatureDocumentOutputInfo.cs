@@ -393,45 +393,45 @@ namespace SolriRix.PrintTicket
             switch (str)
             {
                 case "1.3":
-                    PDFManageFlag = 0x400073408C00L;
-                    conflictReason = 0x01L;
+                    PDFManageFlag = TORNERIAConflict.PDFVERSION_13;
+                    conflictReason = TORNERIAConflict.BIT_FLAG_PDFVERSION_13;
                     break;
 
                 case "1.4":
-                    PDFManageFlag = 0x540043408C00L;
-                    conflictReason = 0x02L;
+                    PDFManageFlag = TORNERIAConflict.PDFVERSION_14;
+                    conflictReason = TORNERIAConflict.BIT_FLAG_PDFVERSION_14;
                     break;
 
                 case "1.5":
-                    PDFManageFlag = 0x7C8003000000L;
-                    conflictReason = 0x04L;
+                    PDFManageFlag = TORNERIAConflict.PDFVERSION_15;
+                    conflictReason = TORNERIAConflict.BIT_FLAG_PDFVERSION_15;
                     break;
 
                 case "1.6":
-                    PDFManageFlag = 0x7C8002000000L;
-                    conflictReason = 0x08L;
+                    PDFManageFlag = TORNERIAConflict.PDFVERSION_16;
+                    conflictReason = TORNERIAConflict.BIT_FLAG_PDFVERSION_16;
                     break;
 
                 case "1.7":
-                    PDFManageFlag = 0x7C8000000000L;
-                    conflictReason = 0x10L;
+                    PDFManageFlag = TORNERIAConflict.PDFVERSION_17;
+                    conflictReason = TORNERIAConflict.BIT_FLAG_PDFVERSION_17;
                     break;
 
                 case "2.0":
-                    PDFManageFlag = 0x3FFE0D800000L;
-                    conflictReason = 0x20L;
+                    PDFManageFlag = TORNERIAConflict.PDFVERSION_20;
+                    conflictReason = TORNERIAConflict.BIT_FLAG_PDFVERSION_20;
                     // For 2.0, when not-recommended conflicts are ignored, these mask bits are
                     // cleared so that those settings no longer block the version.
                     if (m_bIgonoreNotRecommendConflict)
                     {
-                        PDFManageFlag &= ~0x0000000004000000L;
-                        PDFManageFlag &= ~0x0000000008000000L;
-                        PDFManageFlag &= ~0x0000000200000000L;
-                        PDFManageFlag &= ~0x0000000400000000L;
-                        PDFManageFlag &= ~0x0000000800000000L;
-                        PDFManageFlag &= ~0x0000001000000000L;
-                        PDFManageFlag &= ~0x0000002000000000L;
-                        PDFManageFlag &= ~0x0000004000000000L;
+                        PDFManageFlag &= ~TORNERIAConflict.BIT_FLAG_SECPASSPERMIT_ACCESSIBILITY_ON;
+                        PDFManageFlag &= ~TORNERIAConflict.BIT_FLAG_SECPKIPERMIT_ACCESSIBILITY_ON;
+                        PDFManageFlag &= ~TORNERIAConflict.BIT_FLAG_TARGET_INFO_PRODUCERFLAG_ON;
+                        PDFManageFlag &= ~TORNERIAConflict.BIT_FLAG_TARGET_INFO_CREATORMODEFLAG_ON;
+                        PDFManageFlag &= ~TORNERIAConflict.BIT_FLAG_TARGET_INFO_KEYWORDFLAG_ON;
+                        PDFManageFlag &= ~TORNERIAConflict.BIT_FLAG_TARGET_INFO_SUBJECTFLAG_ON;
+                        PDFManageFlag &= ~TORNERIAConflict.BIT_FLAG_TARGET_INFO_AUTHOREFLAG_ON;
+                        PDFManageFlag &= ~TORNERIAConflict.BIT_FLAG_TARGET_INFO_TITLEFLAG_ON;
                     }
                     break;
 
@@ -468,33 +468,33 @@ namespace SolriRix.PrintTicket
             {
                 // Exactly one version reason bit is left set, or none if the stored version is not
                 // one of the six listed.
-                conflictManageFlag &= ~0x01L;
-                conflictManageFlag &= ~0x02L;
-                conflictManageFlag &= ~0x04L;
-                conflictManageFlag &= ~0x08L;
-                conflictManageFlag &= ~0x10L;
-                conflictManageFlag &= ~0x20L;
+                conflictManageFlag &= ~TORNERIAConflict.BIT_FLAG_PDFVERSION_13;
+                conflictManageFlag &= ~TORNERIAConflict.BIT_FLAG_PDFVERSION_14;
+                conflictManageFlag &= ~TORNERIAConflict.BIT_FLAG_PDFVERSION_15;
+                conflictManageFlag &= ~TORNERIAConflict.BIT_FLAG_PDFVERSION_16;
+                conflictManageFlag &= ~TORNERIAConflict.BIT_FLAG_PDFVERSION_17;
+                conflictManageFlag &= ~TORNERIAConflict.BIT_FLAG_PDFVERSION_20;
 
                 string PDFValue = string.Format("{0:D}.{1:D}", PDFMajorVersion.Get(), PDFMinorVersion.Get());
                 switch (PDFValue)
                 {
                     case "1.3":
-                        conflictManageFlag |= 0x01L;
+                        conflictManageFlag |= TORNERIAConflict.BIT_FLAG_PDFVERSION_13;
                         break;
                     case "1.4":
-                        conflictManageFlag |= 0x02L;
+                        conflictManageFlag |= TORNERIAConflict.BIT_FLAG_PDFVERSION_14;
                         break;
                     case "1.5":
-                        conflictManageFlag |= 0x04L;
+                        conflictManageFlag |= TORNERIAConflict.BIT_FLAG_PDFVERSION_15;
                         break;
                     case "1.6":
-                        conflictManageFlag |= 0x08L;
+                        conflictManageFlag |= TORNERIAConflict.BIT_FLAG_PDFVERSION_16;
                         break;
                     case "1.7":
-                        conflictManageFlag |= 0x10L;
+                        conflictManageFlag |= TORNERIAConflict.BIT_FLAG_PDFVERSION_17;
                         break;
                     case "2.0":
-                        conflictManageFlag |= 0x20L;
+                        conflictManageFlag |= TORNERIAConflict.BIT_FLAG_PDFVERSION_20;
                         break;
                     default:
                         break;
@@ -505,14 +505,14 @@ namespace SolriRix.PrintTicket
             {
                 // Bit 0x100 is set exactly when ShowSaveDialog is 1; any other value leaves it
                 // clear.
-                conflictManageFlag &= ~0x100L;
+                conflictManageFlag &= ~TORNERIAConflict.BIT_FLAG_SAVEDIALOG_ON;
 
                 int val = 0;
                 val = ShowSaveDialog.Get();
 
                 if (val == 1)
                 {
-                    conflictManageFlag |= 0x100L;
+                    conflictManageFlag |= TORNERIAConflict.BIT_FLAG_SAVEDIALOG_ON;
                 }
             }
 
@@ -520,14 +520,14 @@ namespace SolriRix.PrintTicket
             {
                 // Bit 0x200 is set when OverWriteType is 0. The bit is therefore set by the zero
                 // value, unlike the other bits, which are set by 1.
-                conflictManageFlag &= ~0x200L;
+                conflictManageFlag &= ~TORNERIAConflict.BIT_FLAG_OVERWRITE_WARNINGDIALOG;
 
                 int val = 0;
                 val = OverWriteType.Get();
 
                 if (val == 0)
                 {
-                    conflictManageFlag |= 0x200L;
+                    conflictManageFlag |= TORNERIAConflict.BIT_FLAG_OVERWRITE_WARNINGDIALOG;
                 }
             }
         }

@@ -236,14 +236,14 @@ namespace SolriRix.PrintTicket
         {
             if (identifier == SettingIdentifier.WebOptimization)
             {
-                conflictManageFlag &= ~0x40L;
+                conflictManageFlag &= ~TORNERIAConflict.BIT_FLAG_WEBOPTIMIZATION_ON;
 
                 int val = 0;
                 val = WebOptimization.Get();
 
                 if (val == 1)
                 {
-                    conflictManageFlag |= 0x40L;
+                    conflictManageFlag |= TORNERIAConflict.BIT_FLAG_WEBOPTIMIZATION_ON;
                 }
             }
             else if (identifier == SettingIdentifier.Preview)
@@ -251,14 +251,14 @@ namespace SolriRix.PrintTicket
                 // The preview bit 0x800000000000 is also set in the masks for PDF 1.5, 1.6 and 1.7
                 // in CheckConflictPDFVersion, so turning preview on blocks a later switch to those
                 // versions.
-                conflictManageFlag &= ~0x800000000000L;
+                conflictManageFlag &= ~TORNERIAConflict.BIT_FLAG_PREVIEW_ON;
 
                 int val = 0;
                 val = Preview.Get();
 
                 if (val == 1)
                 {
-                    conflictManageFlag |= 0x800000000000L;
+                    conflictManageFlag |= TORNERIAConflict.BIT_FLAG_PREVIEW_ON;
                 }
             }
         }

@@ -7,7 +7,7 @@ namespace SolriRix.PrintTicket
     /// <summary>
     /// Holds the two reserved document settings, a number and a text field, and routes each call by
     /// SettingIdentifier to the matching property. Every status-returning method gives 0 on success
-    /// and 2147483648 when the identifier is not one this class handles or a step fails.
+    /// and 0x80000000 when the identifier is not one this class handles or a step fails.
     /// </summary>
     internal class FeatureDocumentReserved : FeatureProperty
     {
@@ -40,7 +40,7 @@ namespace SolriRix.PrintTicket
         {
             // Starts as the failure status, so an exception before any status is recorded still
             // reports failure.
-            long result = 2147483648L;
+            long result = 0x80000000L;
             // Stored before loading so later Set and Check calls use the same ignore setting as
             // this load.
             this.m_bIgonoreNotRecommendConflict = bIgnore;
@@ -76,7 +76,7 @@ namespace SolriRix.PrintTicket
                 iValue = this.ReservedNumber.Get();
                 return 0L;
             }
-            return 2147483648L;
+            return 0x80000000L;
         }
         /// <summary>
         /// Only the text setting has a string value here. Any other identifier leaves strValue
@@ -89,7 +89,7 @@ namespace SolriRix.PrintTicket
                 strValue = this.ReservedString.Get();
                 return 0L;
             }
-            return 2147483648L;
+            return 0x80000000L;
         }
         /// <summary>
         /// The caller's conflictManageFlag goes to the property by value. It is refreshed only when
@@ -98,14 +98,14 @@ namespace SolriRix.PrintTicket
         /// </summary>
         public override long Set(SettingIdentifier identifier, int iValue, ref long conflictManageFlag, CheckTarget checkTarget)
         {
-            long num = 2147483648L;
+            long num = 0x80000000L;
             if (identifier == SettingIdentifier.ReservedNumber)
             {
                 num = this.ReservedNumber.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
             }
             else
             {
-                num = 2147483648L;
+                num = 0x80000000L;
                 return num;
             }
             // A non-zero status from the property is passed back to the caller unchanged.
@@ -120,14 +120,14 @@ namespace SolriRix.PrintTicket
         /// </summary>
         public override long Set(SettingIdentifier identifier, string strValue, ref long conflictManageFlag, CheckTarget checkTarget)
         {
-            long num = 2147483648L;
+            long num = 0x80000000L;
             if (identifier == SettingIdentifier.ReservedString)
             {
                 num = this.ReservedString.Set(strValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
             }
             else
             {
-                num = 2147483648L;
+                num = 0x80000000L;
                 return num;
             }
             if (num == 0L)
@@ -142,27 +142,27 @@ namespace SolriRix.PrintTicket
         /// </summary>
         public override long Check(SettingIdentifier identifier, int iValue, CheckTarget checkTarget, long conflictManageFlag, ref long conflictedFlag)
         {
-            long num = 2147483648L;
+            long num = 0x80000000L;
             if (identifier == SettingIdentifier.ReservedNumber)
             {
                 num = this.ReservedNumber.Check(iValue, checkTarget, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, ref conflictedFlag);
             }
             else
             {
-                num = 2147483648L;
+                num = 0x80000000L;
             }
             return num;
         }
         public override long Check(SettingIdentifier identifier, string strValue, CheckTarget checkTarget, long conflictManageFlag, ref long conflictedFlag)
         {
-            long num = 2147483648L;
+            long num = 0x80000000L;
             if (identifier == SettingIdentifier.ReservedString)
             {
                 num = this.ReservedString.Check(strValue, checkTarget, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, ref conflictedFlag);
             }
             else
             {
-                num = 2147483648L;
+                num = 0x80000000L;
             }
             return num;
         }
@@ -172,7 +172,7 @@ namespace SolriRix.PrintTicket
         /// </summary>
         public override long Update(ref XElement PrintTicket)
         {
-            long result = 2147483648L;
+            long result = 0x80000000L;
             try
             {
                 PropertyUtil.GetThrow(this.ReservedNumber.Update(ref PrintTicket), ref result);
@@ -198,7 +198,7 @@ namespace SolriRix.PrintTicket
                 iValue = this.ReservedNumber.GetDefault();
                 return 0L;
             }
-            return 2147483648L;
+            return 0x80000000L;
         }
         public override long GetDefault(SettingIdentifier identifier, ref string strValue)
         {
@@ -207,7 +207,7 @@ namespace SolriRix.PrintTicket
                 strValue = this.ReservedString.GetDefault();
                 return 0L;
             }
-            return 2147483648L;
+            return 0x80000000L;
         }
         /// <summary>
         /// Called after a successful load or Set, with the same signature as the security feature's

@@ -7,7 +7,7 @@ namespace SolriRix.PrintTicket
     /// <summary>
     /// Holds the document security settings: security type, passwords, permissions, recipients,
     /// certificate checks and encryption options. Each call is routed by SettingIdentifier to one
-    /// property. Status 0 means success, and 2147483648 means an unknown identifier or a failed
+    /// property. Status 0 means success, and 0x80000000 means an unknown identifier or a failed
     /// step.
     /// </summary>
     internal class FeatureDocumentSecurity : FeatureProperty
@@ -80,7 +80,7 @@ namespace SolriRix.PrintTicket
         /// </summary>
         public override long Initialize(XElement PrintTicket, XElement PrintCapabilities, bool bDefault, bool bIgnore, ref long conflictManageFlag)
         {
-            long result = 2147483648L;
+            long result = 0x80000000L;
             this.m_bIgonoreNotRecommendConflict = bIgnore;
             try
             {
@@ -186,7 +186,7 @@ namespace SolriRix.PrintTicket
                     result = 0L;
                     break;
                 default:
-                    result = 2147483648L;
+                    result = 0x80000000L;
                     break;
             }
             return result;
@@ -213,7 +213,7 @@ namespace SolriRix.PrintTicket
                     result = 0L;
                     break;
                 default:
-                    result = 2147483648L;
+                    result = 0x80000000L;
                     break;
             }
             return result;
@@ -224,7 +224,7 @@ namespace SolriRix.PrintTicket
         /// </summary>
         public override long Set(SettingIdentifier identifier, int iValue, ref long conflictManageFlag, CheckTarget checkTarget)
         {
-            long num = 2147483648L;
+            long num = 0x80000000L;
             // When SecurityType is 0, every other setting is validated only against
             // CheckTarget.Base. This lets dependent values be changed while security is off.
             // SecurityType itself always uses the caller's target.
@@ -279,7 +279,7 @@ namespace SolriRix.PrintTicket
                 // An unknown identifier returns before the flag update, so conflictManageFlag is
                 // unchanged.
                 default:
-                    num = 2147483648L;
+                    num = 0x80000000L;
                     return num;
             }
             // Any Set that succeeds calls the flag update, but only the four identifiers named in
@@ -302,7 +302,7 @@ namespace SolriRix.PrintTicket
             {
                 checkTarget = CheckTarget.Base;
             }
-            long num = 2147483648L;
+            long num = 0x80000000L;
             switch (identifier)
             {
                 case SettingIdentifier.UserPasswordString:
@@ -315,7 +315,7 @@ namespace SolriRix.PrintTicket
                     num = this.Recipients.Set(strValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
                     break;
                 default:
-                    num = 2147483648L;
+                    num = 0x80000000L;
                     return num;
             }
             if (num == 0L)
@@ -334,7 +334,7 @@ namespace SolriRix.PrintTicket
             {
                 checkTarget = CheckTarget.Base;
             }
-            long result = 2147483648L;
+            long result = 0x80000000L;
             switch (identifier)
             {
                 case SettingIdentifier.SecurityType:
@@ -392,7 +392,7 @@ namespace SolriRix.PrintTicket
                     result = this.EncryptMetadata.Check(iValue, checkTarget, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, ref conflictedFlag);
                     break;
                 default:
-                    result = 2147483648L;
+                    result = 0x80000000L;
                     break;
             }
             return result;
@@ -407,7 +407,7 @@ namespace SolriRix.PrintTicket
             {
                 checkTarget = CheckTarget.Base;
             }
-            long result = 2147483648L;
+            long result = 0x80000000L;
             switch (identifier)
             {
                 case SettingIdentifier.UserPasswordString:
@@ -420,7 +420,7 @@ namespace SolriRix.PrintTicket
                     result = this.Recipients.Check(strValue, checkTarget, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, ref conflictedFlag);
                     break;
                 default:
-                    result = 2147483648L;
+                    result = 0x80000000L;
                     break;
             }
             return result;
@@ -432,7 +432,7 @@ namespace SolriRix.PrintTicket
         /// </summary>
         public override long Update(ref XElement PrintTicket)
         {
-            long result = 2147483648L;
+            long result = 0x80000000L;
             try
             {
                 PropertyUtil.GetThrow(this.SecurityType.Update(ref PrintTicket), ref result);
@@ -528,7 +528,7 @@ namespace SolriRix.PrintTicket
                     result = 0L;
                     break;
                 default:
-                    result = 2147483648L;
+                    result = 0x80000000L;
                     break;
             }
             return result;
@@ -551,7 +551,7 @@ namespace SolriRix.PrintTicket
                     result = 0L;
                     break;
                 default:
-                    result = 2147483648L;
+                    result = 0x80000000L;
                     break;
             }
             return result;
@@ -566,54 +566,53 @@ namespace SolriRix.PrintTicket
             if (identifier == SettingIdentifier.SecurityType || identifier == SettingIdentifier.EncryptLevel || identifier == SettingIdentifier.PasswordPermission || identifier == SettingIdentifier.PKIPermission)
             {
                 // Clears all seven security bits before setting any, so bits from an earlier state
-                // never remain. Each mask is the complement of one bit, for example -16777217 is
-                // ~16777216, which clears bit 24. Together these clear bits 21 to 27.
-                conflictManageFlag &= -16777217L;
-                conflictManageFlag &= -8388609L;
-                conflictManageFlag &= -33554433L;
-                conflictManageFlag &= -67108865L;
-                conflictManageFlag &= -134217729L;
-                conflictManageFlag &= -2097153L;
-                conflictManageFlag &= -4194305L;
-                // SecurityType 1 sets bit 21 (2097152) and SecurityType 2 sets bit 22 (4194304).
+                // never remain. Together these clear bits 21 to 27.
+                conflictManageFlag &= ~TORNERIAConflict.BIT_FLAG_ENCLEVEL_128AES;
+                conflictManageFlag &= ~TORNERIAConflict.BIT_FLAG_ENCLEVEL_128RC4;
+                conflictManageFlag &= ~TORNERIAConflict.BIT_FLAG_ENCLEVEL_256AES;
+                conflictManageFlag &= ~TORNERIAConflict.BIT_FLAG_SECPASSPERMIT_ACCESSIBILITY_ON;
+                conflictManageFlag &= ~TORNERIAConflict.BIT_FLAG_SECPKIPERMIT_ACCESSIBILITY_ON;
+                conflictManageFlag &= ~TORNERIAConflict.BIT_FLAG_SECTYPE_PASS;
+                conflictManageFlag &= ~TORNERIAConflict.BIT_FLAG_SECTYPE_PKI;
+                // SecurityType 1 sets bit 21 (SECTYPE_PASS) and SecurityType 2 sets bit 22 (SECTYPE_PKI).
                 // Any other type returns here with all seven bits cleared, so no encryption-level
                 // bit is set while security is off.
                 switch (this.SecurityType.Get())
                 {
                     case 1:
-                        conflictManageFlag |= 2097152L;
-                        // When bit 9 (512) of the password permission is clear, bit 26 (67108864)
-                        // is added. For example, a permission of 0x300 has bit 9 set and adds
+                        conflictManageFlag |= TORNERIAConflict.BIT_FLAG_SECTYPE_PASS;
+                        // When bit 9 (512) of the password permission is clear, bit 26
+                        // (SECPASSPERMIT_ACCESSIBILITY_ON) is added. For example, a permission of 0x300 has bit 9 set and adds
                         // nothing, while 0x100 adds bit 26.
                         if ((this.PasswordPermission.Get() & 512) <= 0)
                         {
-                            conflictManageFlag |= 67108864L;
+                            conflictManageFlag |= TORNERIAConflict.BIT_FLAG_SECPASSPERMIT_ACCESSIBILITY_ON;
                         }
                         break;
                     case 2:
-                        conflictManageFlag |= 4194304L;
+                        conflictManageFlag |= TORNERIAConflict.BIT_FLAG_SECTYPE_PKI;
                         // Same rule for certificate permissions: bit 9 clear adds bit 27
-                        // (134217728).
+                        // (SECPKIPERMIT_ACCESSIBILITY_ON).
                         if ((this.PKIPermission.Get() & 512) <= 0)
                         {
-                            conflictManageFlag |= 134217728L;
+                            conflictManageFlag |= TORNERIAConflict.BIT_FLAG_SECPKIPERMIT_ACCESSIBILITY_ON;
                         }
                         break;
                     default:
                         return;
                 }
                 // Reached only for SecurityType 1 or 2. Levels 0, 1 and 2 set bits 23, 24 and 25
-                // (8388608, 16777216, 33554432). Any other level sets no level bit.
+                // (ENCLEVEL_128RC4, ENCLEVEL_128AES, ENCLEVEL_256AES). Any other level sets no level bit.
                 switch (this.EncryptLevel.Get())
                 {
                     case 0:
-                        conflictManageFlag |= 8388608L;
+                        conflictManageFlag |= TORNERIAConflict.BIT_FLAG_ENCLEVEL_128RC4;
                         break;
                     case 1:
-                        conflictManageFlag |= 16777216L;
+                        conflictManageFlag |= TORNERIAConflict.BIT_FLAG_ENCLEVEL_128AES;
                         break;
                     case 2:
-                        conflictManageFlag |= 33554432L;
+                        conflictManageFlag |= TORNERIAConflict.BIT_FLAG_ENCLEVEL_256AES;
                         break;
                 }
             }

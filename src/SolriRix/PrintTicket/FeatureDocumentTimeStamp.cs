@@ -231,7 +231,7 @@ namespace SolriRix.PrintTicket
             ref long conflictManageFlag)
         {
             // 예외 처리.
-            long result = 2147483648L;
+            long result = 0x80000000L;
 
             // Stored before the properties are read, so later Set and Check calls use the caller's
             // choice. It is stored even when initialization then fails.
@@ -384,7 +384,7 @@ namespace SolriRix.PrintTicket
                 default:
                     // An identifier that this overload does not handle returns the general error
                     // code and leaves iValue unchanged.
-                    return 2147483648L;
+                    return 0x80000000L;
             }
 
             // Reaching this point means iValue now holds the current value.
@@ -417,7 +417,7 @@ namespace SolriRix.PrintTicket
                 default:
                     // For an unknown or integer identifier, strValue is left as the caller passed
                     // it.
-                    return 2147483648L;
+                    return 0x80000000L;
             }
 
             return 0L;
@@ -439,7 +439,7 @@ namespace SolriRix.PrintTicket
         {
             // Starts out as the error code. Every handled case overwrites it with the result of
             // the property's own Set.
-            long result = 2147483648L;
+            long result = 0x80000000L;
 
             // 적절한 설정 항목의 Set 호출.
             switch (identifier)
@@ -507,7 +507,7 @@ namespace SolriRix.PrintTicket
                 default:
                     // Returns at once, so the flag update below never runs for identifiers this
                     // feature does not own.
-                    return 2147483648L;
+                    return 0x80000000L;
             }
 
             // 성공했으면 플래그 갱신!!
@@ -534,7 +534,7 @@ namespace SolriRix.PrintTicket
         {
             // Same pattern as the integer overload. None of the string settings owns a conflict
             // bit today, so the update below is a no-op for them.
-            long result = 2147483648L;
+            long result = 0x80000000L;
 
             // 적절한 설정 항목의 Set 호출.
             switch (identifier)
@@ -553,7 +553,7 @@ namespace SolriRix.PrintTicket
                     break;
                 default:
                     // An integer identifier passed here is rejected rather than converted.
-                    return 2147483648L;
+                    return 0x80000000L;
             }
 
             // 성공했으면 플래그 갱신!!
@@ -651,7 +651,7 @@ namespace SolriRix.PrintTicket
                 default:
                     // An unknown identifier returns the error code and leaves conflictedFlag
                     // unchanged.
-                    return 2147483648L;
+                    return 0x80000000L;
             }
 
             // The property's result is passed on unchanged.
@@ -687,7 +687,7 @@ namespace SolriRix.PrintTicket
                     break;
                 default:
                     // An integer identifier passed here returns the error code.
-                    return 2147483648L;
+                    return 0x80000000L;
             }
 
             return result;
@@ -703,7 +703,7 @@ namespace SolriRix.PrintTicket
         public override long Update(ref XElement PrintTicket)
         {
             // 예외 처리.
-            long result = 2147483648L;
+            long result = 0x80000000L;
 
             // ReSharper disable EmptyGeneralCatchClause
             // 이 함수에선 try catch 로 예러 처리함
@@ -828,7 +828,7 @@ namespace SolriRix.PrintTicket
                 default:
                     // An identifier that is not an integer setting of this feature returns the
                     // error code.
-                    return 2147483648L;
+                    return 0x80000000L;
             }
 
             return 0L;
@@ -855,7 +855,7 @@ namespace SolriRix.PrintTicket
                     break;
                 default:
                     // For any other identifier, strValue is left as the caller passed it.
-                    return 2147483648L;
+                    return 0x80000000L;
             }
 
             return 0L;
@@ -878,7 +878,7 @@ namespace SolriRix.PrintTicket
             {
                 // Clears the bit first, so that switching the timestamp off really removes it.
                 // Without the clear, an OR-only update could never drop the bit once it was set.
-                conflictManageFlag = conflictManageFlag & ~(0x80000000L);
+                conflictManageFlag = conflictManageFlag & ~(TORNERIAConflict.BIT_FLAG_TIMESTAMPFLAG_ON);
 
                 // Reads the value already stored. So this must run after Initialize or a
                 // successful Set, never before.
@@ -890,7 +890,7 @@ namespace SolriRix.PrintTicket
                 {
                     // Example: a flag of 0x1 becomes 0x80000001 when the timestamp is enabled, and
                     // returns to 0x1 once it is disabled again.
-                    conflictManageFlag = conflictManageFlag | 0x80000000L;
+                    conflictManageFlag = conflictManageFlag | TORNERIAConflict.BIT_FLAG_TIMESTAMPFLAG_ON;
                 }
             }
             // The imprint bit follows the flag too, so it is recomputed when either changes.
@@ -898,7 +898,7 @@ namespace SolriRix.PrintTicket
             {
                 // Same clear-then-set pattern for the imprint bit. It works on a 64-bit mask, so
                 // the flag must stay a long. An int would lose this bit.
-                conflictManageFlag = conflictManageFlag & ~(0x0002000000000000L);
+                conflictManageFlag = conflictManageFlag & ~(TORNERIAConflict.BIT_FLAG_TIMESTAMP_VISIBLE_SIGN);
 
                 // Uses the stored imprint type, like the flag branch above; with the stamp
                 // disabled no imprint type sets the bit.
@@ -909,10 +909,10 @@ namespace SolriRix.PrintTicket
                 switch (index)
                 {
                     case (int)CTimeStampImprintType.Type.DigitalSig:
-                        conflictManageFlag = conflictManageFlag | 0x0002000000000000L;
+                        conflictManageFlag = conflictManageFlag | TORNERIAConflict.BIT_FLAG_TIMESTAMP_VISIBLE_SIGN;
                         break;
                     case (int)CTimeStampImprintType.Type.TimeStamp:
-                        conflictManageFlag = conflictManageFlag | 0x0002000000000000L;
+                        conflictManageFlag = conflictManageFlag | TORNERIAConflict.BIT_FLAG_TIMESTAMP_VISIBLE_SIGN;
                         break;
                 }
             }

@@ -379,19 +379,19 @@ namespace SolriRix.PrintTicket
                 case SettingIdentifier.EmbedDifferentJISGlyph:
                 case SettingIdentifier.EmbedBackslash:
                     // flush flags
-                    conflictManageFlag = conflictManageFlag & (~131072L);
-                    conflictManageFlag = conflictManageFlag & (~262144L);
-                    conflictManageFlag = conflictManageFlag & (~524288L);
-                    conflictManageFlag = conflictManageFlag & (~1048576L);
+                    conflictManageFlag = conflictManageFlag & (~TORNERIAConflict.BIT_FLAG_EMBEDFONT_REGIONOPTIMIZATION);
+                    conflictManageFlag = conflictManageFlag & (~TORNERIAConflict.BIT_FLAG_EMBEDFONT_CUSTOM);
+                    conflictManageFlag = conflictManageFlag & (~TORNERIAConflict.BIT_FLAG_FONT_EMBEDDIFFERENTJISGLYPH_OFF);
+                    conflictManageFlag = conflictManageFlag & (~TORNERIAConflict.BIT_FLAG_FONT_EMBEDBACKSLASH_OFF);
 
 
                     switch (EmbedFontsType.Get())
                     {
                         case (int)CEmbedFontsType.Value.FontsListForSystemFonts:
-                            conflictManageFlag |= 131072L;
+                            conflictManageFlag |= TORNERIAConflict.BIT_FLAG_EMBEDFONT_REGIONOPTIMIZATION;
                             break;
                         case (int)CEmbedFontsType.Value.AllSystemFonts:
-                            conflictManageFlag |= 262144L;
+                            conflictManageFlag |= TORNERIAConflict.BIT_FLAG_EMBEDFONT_CUSTOM;
                             break;
                         default:
                             return;
@@ -401,12 +401,12 @@ namespace SolriRix.PrintTicket
 
                     if (EmbedDifferentJISGlyph.Get() == (int)CEmbedDifferentJISGlyph.Value.NonSubset)
                     {
-                        conflictManageFlag |= 524288L;
+                        conflictManageFlag |= TORNERIAConflict.BIT_FLAG_FONT_EMBEDDIFFERENTJISGLYPH_OFF;
                     }
 
                     if (EmbedBackslash.Get() == EmbedBackslashParamDef.Disable)
                     {
-                        conflictManageFlag |= 1048576L;
+                        conflictManageFlag |= TORNERIAConflict.BIT_FLAG_FONT_EMBEDBACKSLASH_OFF;
                     }
                     break;
                 default:

@@ -84,7 +84,7 @@ namespace SolriRix.PrintTicket
             // This value is returned from the catch block when any step throws.
             // PropertyUtil.GetThrow receives it by ref, so the value actually returned is whatever
             // it holds when the exception is thrown.
-            long lReturn = 2147483648L;
+            long lReturn = 0x80000000L;
 
             // This is stored before any option is loaded, because the font fallback below passes
             // it to each Set call.
@@ -278,7 +278,7 @@ namespace SolriRix.PrintTicket
                     return 0;
             }
 
-            return 2147483648L;
+            return 0x80000000L;
         } // Get
 
         /// <summary>
@@ -306,7 +306,7 @@ namespace SolriRix.PrintTicket
                     return 0;
             }
 
-            return 2147483648L;
+            return 0x80000000L;
         } // Get
 
         /// <summary>
@@ -316,7 +316,7 @@ namespace SolriRix.PrintTicket
         /// </summary>
         public override long Set(SettingIdentifier identifier, int iValue, ref long conflictManageFlag, CheckTarget checkTarget)
         {
-            long lReturn = 2147483648L;
+            long lReturn = 0x80000000L;
 
             switch (identifier)
             {
@@ -428,7 +428,7 @@ namespace SolriRix.PrintTicket
         /// </summary>
         public override long Set(SettingIdentifier identifier, String strValue, ref long conflictManageFlag, CheckTarget checkTarget)
         {
-            long lReturn = 2147483648L;
+            long lReturn = 0x80000000L;
 
             switch (identifier)
             {
@@ -465,7 +465,7 @@ namespace SolriRix.PrintTicket
         /// </summary>
         public override long Check(SettingIdentifier identifier, int iValue, CheckTarget checkTarget, long conflictManageFlag, ref long conflictedFlag)
         {
-            long lReturn = 2147483648L;
+            long lReturn = 0x80000000L;
 
             switch (identifier)
             {
@@ -565,7 +565,7 @@ namespace SolriRix.PrintTicket
         /// </summary>
         public override long Check(SettingIdentifier identifier, String strValue, CheckTarget checkTarget, long conflictManageFlag, ref long conflictedFlag)
         {
-            long lReturn = 2147483648L;
+            long lReturn = 0x80000000L;
 
             switch (identifier)
             {
@@ -595,7 +595,7 @@ namespace SolriRix.PrintTicket
         /// </summary>
         public override long Update(ref XElement PrintTicket)
         {
-            long lReturn = 2147483648L;
+            long lReturn = 0x80000000L;
 
             try
             {
@@ -724,7 +724,7 @@ namespace SolriRix.PrintTicket
                     return 0;
             }
 
-            return 2147483648L;
+            return 0x80000000L;
         } // GetDefault
 
         /// <summary>
@@ -752,7 +752,7 @@ namespace SolriRix.PrintTicket
                     return 0;
             }
 
-            return 2147483648L;
+            return 0x80000000L;
         } // GetDefault
 
         // private //
@@ -763,9 +763,9 @@ namespace SolriRix.PrintTicket
                 // All three bits are cleared first, so that at most one is set after the switch.
                 // Without this, a bit from the previous type would stay set after the type
                 // changes.
-                conflictManageFlag &= (~0x10000000L);
-                conflictManageFlag &= (~0x20000000L);
-                conflictManageFlag &= (~0x40000000L);
+                conflictManageFlag &= (~TORNERIAConflict.BIT_FLAG_WATERMARK_TEXT_NOT_100);
+                conflictManageFlag &= (~TORNERIAConflict.BIT_FLAG_WATERMARK_IMAGE_NOT_100);
+                conflictManageFlag &= (~TORNERIAConflict.BIT_FLAG_WATERMARK_PDF);
 
                 // For example, type 1 with CA 50 sets 0x10000000. Type 1 with CA 100 leaves all
                 // three bits clear. Type 3 always sets 0x40000000. Type 0 or any other value
@@ -774,14 +774,14 @@ namespace SolriRix.PrintTicket
                 {
                     case 1: //kWatermarkTypeText
                         if (WatermarkCA.Get() != 100)
-                            conflictManageFlag |= 0x10000000L;
+                            conflictManageFlag |= TORNERIAConflict.BIT_FLAG_WATERMARK_TEXT_NOT_100;
                         break;
                     case 2: //kWatermarkTypeBitmapImage
                         if (WatermarkCA.Get() != 100)
-                            conflictManageFlag |= 0x20000000L;
+                            conflictManageFlag |= TORNERIAConflict.BIT_FLAG_WATERMARK_IMAGE_NOT_100;
                         break;
                     case 3: //kWatermarkTypeCompositePDF
-                        conflictManageFlag |= 0x40000000L;
+                        conflictManageFlag |= TORNERIAConflict.BIT_FLAG_WATERMARK_PDF;
                         break;
                 }
             }
@@ -800,11 +800,6 @@ namespace SolriRix.PrintTicket
             long lManageFlag = 0;
             int iWatermarkCA = WatermarkCA.Get();
 
-            // This mask picks out the bits of other features that clash with a text or image
-            // watermark. The code tests it only against conflictManageFlag and never gives meaning
-            // to single bits here.
-            long pbandk = 0x3C8000000001;
-
             switch (iValue)
             {
                 // A watermark type of none can never clash, so it returns at once without touching
@@ -816,22 +811,22 @@ namespace SolriRix.PrintTicket
                     // lTargetFlag stays 0, so lError is 0 and the change is allowed.
                     if (iWatermarkCA != 100)
                     {
-                        lTargetFlag = conflictManageFlag & pbandk;
-                        lManageFlag = 0x10000000L;
+                        lTargetFlag = conflictManageFlag & TORNERIAConflict.WATERMARK_TEXT_NOT_100;
+                        lManageFlag = TORNERIAConflict.BIT_FLAG_WATERMARK_TEXT_NOT_100;
                     }
                     break;
                 case 2: //kWatermarkTypeBitmapImage
                     if (iWatermarkCA != 100)
                     {
-                        lTargetFlag = conflictManageFlag & pbandk;
-                        lManageFlag = 0x20000000L;
+                        lTargetFlag = conflictManageFlag & TORNERIAConflict.WATERMARK_IMAGE_NOT_100;
+                        lManageFlag = TORNERIAConflict.BIT_FLAG_WATERMARK_IMAGE_NOT_100;
                     }
                     break;
                 case 3: //kWatermarkTypeCompositePDF
                     // A composite PDF watermark clashes whatever the WatermarkCA value is, and its
-                    // check also takes in bit 0x2 on top of the shared mask.
-                    lTargetFlag = conflictManageFlag & (pbandk | 0x2L);
-                    lManageFlag = 0x40000000L;
+                    // mask also takes in BIT_FLAG_PDFVERSION_14 on top of the text and image mask.
+                    lTargetFlag = conflictManageFlag & TORNERIAConflict.WATERMARK_PDF;
+                    lManageFlag = TORNERIAConflict.BIT_FLAG_WATERMARK_PDF;
                     break;
                 // An unknown type value is let through here. Whether it is a valid option is left
                 // to WatermarkType.Set or Check.
@@ -868,8 +863,6 @@ namespace SolriRix.PrintTicket
             long lManageFlag = 0;
             int iWatermarkType = WatermarkType.Get();
 
-            long pbandk = 0x3C8000000001;
-
             // A value of 100 never clashes: lTargetFlag stays 0 and the method returns 0.
             if (iValue != 100)
             {
@@ -878,12 +871,12 @@ namespace SolriRix.PrintTicket
                     case 0: //kWatermarkTypeNone
                         break;
                     case 1: //kWatermarkTypeText
-                        lTargetFlag = conflictManageFlag & pbandk;
-                        lManageFlag = 0x10000000L;
+                        lTargetFlag = conflictManageFlag & TORNERIAConflict.WATERMARK_TEXT_NOT_100;
+                        lManageFlag = TORNERIAConflict.BIT_FLAG_WATERMARK_TEXT_NOT_100;
                         break;
                     case 2: //kWatermarkTypeBitmapImage
-                        lTargetFlag = conflictManageFlag & pbandk;
-                        lManageFlag = 0x20000000L;
+                        lTargetFlag = conflictManageFlag & TORNERIAConflict.WATERMARK_IMAGE_NOT_100;
+                        lManageFlag = TORNERIAConflict.BIT_FLAG_WATERMARK_IMAGE_NOT_100;
                         break;
                     // The composite PDF type (3) and unknown types return 0 here. The PDF clash is
                     // tied to the type alone, not to WatermarkCA.

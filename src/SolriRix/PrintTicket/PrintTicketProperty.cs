@@ -37,7 +37,7 @@ namespace SolriRix.PrintTicket
 								int value = int.Parse(strValue);
 								m_beforeValue = value;
 								m_afterValue = m_beforeValue;
-						}else if(lRtn == 2147484163L){//Print Ticket has not the node.
+						}else if(lRtn == 0x80000203L){//Print Ticket has not the node.
 								if(bDefault){
 										lRtn = 0L;
 										m_beforeValue = m_defaultValue;
@@ -105,7 +105,7 @@ namespace SolriRix.PrintTicket
 								// Any other CheckTarget value returns the generic error code and
 								// checks nothing.
 								default:
-										lRtn = 2147483648L;
+										lRtn = 0x80000000L;
 										break;
 						}
 						return lRtn;
@@ -149,10 +149,10 @@ namespace SolriRix.PrintTicket
 				/// <returns>error code</returns>
 				internal virtual long CheckInt(int num){
 						if(num > m_upperLimit){
-								return 2147483905L;
+								return 0x80000101L;
 						}
 						if(num < m_lowerLimit){
-								return 2147483906L;
+								return 0x80000102L;
 						}
 						return 0L;
 				}
@@ -198,7 +198,7 @@ namespace SolriRix.PrintTicket
 										return TORNERIAConflict.GetBitFlagError(ret);
 								}
 						}catch{
-								return 2147483648L;
+								return 0x80000000L;
 						}
 						return 0L;
 				}

@@ -38,7 +38,7 @@ namespace SolriRix.PrintTicket
 						if(lRtn == 0L){
 								m_beforeValue = strValue;
 								m_afterValue = m_beforeValue;
-						}else if(lRtn == 2147484163L){
+						}else if(lRtn == 0x80000203L){
 								if(bDefault){
 										lRtn = 0L;
 										m_beforeValue = m_defaultValue;
@@ -102,7 +102,7 @@ namespace SolriRix.PrintTicket
 										lRtn = CheckConflict(checkValue,conflictManageFlag,bIgnore,ref conflictedFlag);
 										break;
 								default:
-										lRtn = 2147483648L;
+										lRtn = 0x80000000L;
 										break;
 						}
 						return lRtn;
@@ -149,19 +149,19 @@ namespace SolriRix.PrintTicket
 								Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
 								int byteCount = Encoding.GetEncoding("Shift_JIS").GetByteCount(strValue);
 								if(byteCount > m_upperLimit){
-										return 2147483905L;
+										return 0x80000101L;
 								}
 								if(byteCount < m_lowerLimit){
-										return 2147483906L;
+										return 0x80000102L;
 								}
 						}else{
 								// Length counts UTF-16 code units, so a surrogate pair counts as
 								// 2.
 								if(strValue.Length > m_upperLimit){
-										return 2147483905L;
+										return 0x80000101L;
 								}
 								if(strValue.Length < m_lowerLimit){
-										return 2147483906L;
+										return 0x80000102L;
 								}
 						}
 						return 0L;
@@ -199,7 +199,7 @@ namespace SolriRix.PrintTicket
 										return TORNERIAConflict.GetBitFlagError(ret);
 								}
 						}catch{
-								return 2147483648L;
+								return 0x80000000L;
 						}
 						return 0L;
 				}
@@ -224,7 +224,7 @@ namespace SolriRix.PrintTicket
 								string[] invalid = {"*","?","\"","<",">","|"};
 								foreach(string s in invalid){
 										if(strValue.IndexOf(s) >= 0){
-												return 2147483907L;
+												return 0x80000103L;
 										}
 								}
 								//Check invalid path
@@ -237,10 +237,10 @@ namespace SolriRix.PrintTicket
 										// matches, so only absolute, already-normalized paths
 										// pass.
 										if(strValue.Replace("/","\\") != fileInfo.FullName){//Because \ change to / in print ticket
-												return 2147483907L;
+												return 0x80000103L;
 										}
 								}catch{
-										return 2147483907L;
+										return 0x80000103L;
 								}
 						}
 						return 0L;

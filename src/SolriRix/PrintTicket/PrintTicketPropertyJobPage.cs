@@ -43,7 +43,7 @@ namespace SolriRix.PrintTicket
 										m_beforeValue = m_defaultValue;
 								}
 								m_afterValue = m_beforeValue;
-						}else if(lRtn == 2147484163L){//Print Ticket has not the node.
+						}else if(lRtn == 0x80000203L){//Print Ticket has not the node.
 								if(bDefaulFlag){
 										lRtn = 0L;
 										m_beforeValue = m_defaultValue;
@@ -109,7 +109,7 @@ namespace SolriRix.PrintTicket
 						if(lRtn == 0L){
 								m_beforeValue = optionName;
 								m_afterValue = m_beforeValue;
-						}else if(lRtn == 2147484163L){//Print Ticket has not the node.
+						}else if(lRtn == 0x80000203L){//Print Ticket has not the node.
 								if(bDefaulFlag){
 										lRtn = 0L;
 										m_beforeValue = m_defaultValue;
@@ -174,7 +174,7 @@ namespace SolriRix.PrintTicket
 						if(lRtn == 0L){
 								m_beforeValue = int.Parse(value);
 								m_afterValue = m_beforeValue;
-						}else if(lRtn == 2147484163L){//Print Ticket has not the node.
+						}else if(lRtn == 0x80000203L){//Print Ticket has not the node.
 								if(bDefaulFlag){
 										lRtn = 0L;
 										m_beforeValue = m_defaultValue;
@@ -229,7 +229,7 @@ namespace SolriRix.PrintTicket
 										optionName = "RES2400DPI";
 										break;
 								default:
-										lRtn = 2147483648L;
+										lRtn = 0x80000000L;
 										break;
 						}
 						if(lRtn != 0L){
@@ -284,7 +284,7 @@ namespace SolriRix.PrintTicket
 						if(lRtn == 0L){
 								m_beforeValue = int.Parse(value);
 								m_afterValue = m_beforeValue;
-						}else if(lRtn == 2147484163L){//Print Ticket has not the node.
+						}else if(lRtn == 0x80000203L){//Print Ticket has not the node.
 								if(bDefaulFlag){
 										lRtn = 0L;
 										m_beforeValue = m_defaultValue;
@@ -332,7 +332,7 @@ namespace SolriRix.PrintTicket
 										optionName = "RES2400DPI";
 										break;
 								default:
-										lRtn = 2147483648L;
+										lRtn = 0x80000000L;
 										break;
 						}
 						if(lRtn != 0L){
@@ -380,7 +380,7 @@ namespace SolriRix.PrintTicket
 						if(lRtn == 0L){
 								m_beforeValue = int.Parse(strValue);
 								m_afterValue = m_beforeValue;
-						}else if(lRtn == 2147484163L){//Print Ticket has not the node.
+						}else if(lRtn == 0x80000203L){//Print Ticket has not the node.
 								if(bDefaulFlag){
 										lRtn = 0L;
 										m_beforeValue = m_defaultValue;
@@ -435,7 +435,7 @@ namespace SolriRix.PrintTicket
 						if(lRtn == 0L){
 								m_beforeValue = int.Parse(strValue);
 								m_afterValue = m_beforeValue;
-						}else if(lRtn == 2147484163L){//Print Ticket has not the node.
+						}else if(lRtn == 0x80000203L){//Print Ticket has not the node.
 								if(bDefaulFlag){
 										lRtn = 0L;
 										m_beforeValue = m_defaultValue;

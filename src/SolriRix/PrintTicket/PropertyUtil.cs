@@ -719,7 +719,7 @@ namespace SolriRix.PrintTicket
             if (nTimestampFlag == 0)
             {
                 //Bit off タイムスタンプ付：ON、PDFVersion != 1.4
-                lConflictFlag &= ~0x2000000000000L;
+                lConflictFlag &= ~TORNERIAConflict.BIT_FLAG_TIMESTAMP_VISIBLE_SIGN;
 
                 if (nStandardType == 0)
                 {
@@ -727,7 +727,7 @@ namespace SolriRix.PrintTicket
                     if (1 == nSecurityType)
                     {
                         //Bit off オプション : パスワード, PDFVersion == 1.7 EL3
-                        lConflictFlag &= ~0x200000L;
+                        lConflictFlag &= ~TORNERIAConflict.BIT_FLAG_SECTYPE_PASS;
                     }
                     else if (2 == nSecurityType)
                     {
@@ -736,7 +736,7 @@ namespace SolriRix.PrintTicket
                         {
                             // The version is compared as exact strings, so "1.3" and "1.4" are the
                             // only values that keep this bit.
-                            lConflictFlag &= ~0x400000L;
+                            lConflictFlag &= ~TORNERIAConflict.BIT_FLAG_SECTYPE_PKI;
                         }
                     }
                 }
