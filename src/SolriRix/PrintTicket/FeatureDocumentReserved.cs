@@ -98,43 +98,41 @@ namespace SolriRix.PrintTicket
         /// </summary>
         public override long Set(SettingIdentifier identifier, int iValue, ref long conflictManageFlag, CheckTarget checkTarget)
         {
-            long num = 0x80000000L;
+            long result = 0x80000000L;
             if (identifier == SettingIdentifier.ReservedNumber)
             {
-                num = this.ReservedNumber.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
+                result = this.ReservedNumber.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
             }
             else
             {
-                num = 0x80000000L;
-                return num;
+                return 0x80000000L;
             }
             // A non-zero status from the property is passed back to the caller unchanged.
-            if (num == 0L)
+            if (result == 0L)
             {
                 this.UpdateConflictManageFlag(identifier, ref conflictManageFlag);
             }
-            return num;
+            return result;
         }
         /// <summary>
         /// Same flow as the integer Set, for the text setting.
         /// </summary>
         public override long Set(SettingIdentifier identifier, string strValue, ref long conflictManageFlag, CheckTarget checkTarget)
         {
-            long num = 0x80000000L;
+            long result = 0x80000000L;
             if (identifier == SettingIdentifier.ReservedString)
             {
-                num = this.ReservedString.Set(strValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
+                result = this.ReservedString.Set(strValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
             }
             else
             {
-                num = 0x80000000L;
-                return num;
+                return 0x80000000L;
             }
-            if (num == 0L)
+            if (result == 0L)
             {
                 this.UpdateConflictManageFlag(identifier, ref conflictManageFlag);
             }
-            return num;
+            return result;
         }
         /// <summary>
         /// Validates a candidate value without storing it. conflictedFlag is filled by the
@@ -142,29 +140,29 @@ namespace SolriRix.PrintTicket
         /// </summary>
         public override long Check(SettingIdentifier identifier, int iValue, CheckTarget checkTarget, long conflictManageFlag, ref long conflictedFlag)
         {
-            long num = 0x80000000L;
+            long result = 0x80000000L;
             if (identifier == SettingIdentifier.ReservedNumber)
             {
-                num = this.ReservedNumber.Check(iValue, checkTarget, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, ref conflictedFlag);
+                result = this.ReservedNumber.Check(iValue, checkTarget, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, ref conflictedFlag);
             }
             else
             {
-                num = 0x80000000L;
+                result = 0x80000000L;
             }
-            return num;
+            return result;
         }
         public override long Check(SettingIdentifier identifier, string strValue, CheckTarget checkTarget, long conflictManageFlag, ref long conflictedFlag)
         {
-            long num = 0x80000000L;
+            long result = 0x80000000L;
             if (identifier == SettingIdentifier.ReservedString)
             {
-                num = this.ReservedString.Check(strValue, checkTarget, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, ref conflictedFlag);
+                result = this.ReservedString.Check(strValue, checkTarget, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, ref conflictedFlag);
             }
             else
             {
-                num = 0x80000000L;
+                result = 0x80000000L;
             }
-            return num;
+            return result;
         }
         /// <summary>
         /// Writes both values back into the ticket in the same order they were loaded. As in

@@ -224,7 +224,7 @@ namespace SolriRix.PrintTicket
         /// </summary>
         public override long Set(SettingIdentifier identifier, int iValue, ref long conflictManageFlag, CheckTarget checkTarget)
         {
-            long num = 0x80000000L;
+            long result = 0x80000000L;
             // When SecurityType is 0, every other setting is validated only against
             // CheckTarget.Base. This lets dependent values be changed while security is off.
             // SecurityType itself always uses the caller's target.
@@ -235,60 +235,59 @@ namespace SolriRix.PrintTicket
             switch (identifier)
             {
                 case SettingIdentifier.SecurityType:
-                    num = this.SecurityType.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
+                    result = this.SecurityType.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
                     break;
                 case SettingIdentifier.PasswordSL:
-                    num = this.PasswordSL.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
+                    result = this.PasswordSL.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
                     break;
                 case SettingIdentifier.UserPasswordFlag:
-                    num = this.UserPasswordFlag.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
+                    result = this.UserPasswordFlag.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
                     break;
                 case SettingIdentifier.OwnerPasswordFlag:
-                    num = this.OwnerPasswordFlag.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
+                    result = this.OwnerPasswordFlag.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
                     break;
                 case SettingIdentifier.PasswordPermission:
-                    num = this.PasswordPermission.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
+                    result = this.PasswordPermission.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
                     break;
                 case SettingIdentifier.CertificateValidation:
-                    num = this.CertificateValidation.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
+                    result = this.CertificateValidation.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
                     break;
                 case SettingIdentifier.CRLValidateMode:
-                    num = this.CRLValidateMode.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
+                    result = this.CRLValidateMode.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
                     break;
                 case SettingIdentifier.ValidateErrorHandling:
-                    num = this.ValidateErrorHandling.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
+                    result = this.ValidateErrorHandling.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
                     break;
                 case SettingIdentifier.PKIPermission:
-                    num = this.PKIPermission.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
+                    result = this.PKIPermission.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
                     break;
                 case SettingIdentifier.PKILaterSettingFlag:
-                    num = this.PKILaterSettingFlag.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
+                    result = this.PKILaterSettingFlag.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
                     break;
                 case SettingIdentifier.EncryptLevel:
-                    num = this.EncryptLevel.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
+                    result = this.EncryptLevel.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
                     break;
                 case SettingIdentifier.EncryptString:
-                    num = this.EncryptString.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
+                    result = this.EncryptString.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
                     break;
                 case SettingIdentifier.EncryptStream:
-                    num = this.EncryptStream.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
+                    result = this.EncryptStream.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
                     break;
                 case SettingIdentifier.EncryptMetadata:
-                    num = this.EncryptMetadata.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
+                    result = this.EncryptMetadata.Set(iValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
                     break;
                 // An unknown identifier returns before the flag update, so conflictManageFlag is
                 // unchanged.
                 default:
-                    num = 0x80000000L;
-                    return num;
+                    return 0x80000000L;
             }
             // Any Set that succeeds calls the flag update, but only the four identifiers named in
             // UpdateConflictManageFlag change any bits.
-            if (num == 0L)
+            if (result == 0L)
             {
                 this.UpdateConflictManageFlag(identifier, ref conflictManageFlag);
             }
-            return num;
+            return result;
         }
         /// <summary>
         /// String counterpart of the integer Set, with the same downgrade to CheckTarget.Base while
@@ -296,33 +295,32 @@ namespace SolriRix.PrintTicket
         /// </summary>
         public override long Set(SettingIdentifier identifier, string strValue, ref long conflictManageFlag, CheckTarget checkTarget)
         {
-            // The test comes before num is initialised here, unlike the integer overload. The
+            // The test comes before result is initialised here, unlike the integer overload. The
             // order has no effect because the test reads only SecurityType.
             if (this.SecurityType.Get() == 0 && identifier != SettingIdentifier.SecurityType)
             {
                 checkTarget = CheckTarget.Base;
             }
-            long num = 0x80000000L;
+            long result = 0x80000000L;
             switch (identifier)
             {
                 case SettingIdentifier.UserPasswordString:
-                    num = this.UserPasswordString.Set(strValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
+                    result = this.UserPasswordString.Set(strValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
                     break;
                 case SettingIdentifier.OwnerPasswordString:
-                    num = this.OwnerPasswordString.Set(strValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
+                    result = this.OwnerPasswordString.Set(strValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
                     break;
                 case SettingIdentifier.Recipients:
-                    num = this.Recipients.Set(strValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
+                    result = this.Recipients.Set(strValue, conflictManageFlag, this.m_bIgonoreNotRecommendConflict, checkTarget);
                     break;
                 default:
-                    num = 0x80000000L;
-                    return num;
+                    return 0x80000000L;
             }
-            if (num == 0L)
+            if (result == 0L)
             {
                 this.UpdateConflictManageFlag(identifier, ref conflictManageFlag);
             }
-            return num;
+            return result;
         }
         /// <summary>
         /// Validates without storing. The target is first reduced to Base when security is off,
