@@ -135,7 +135,6 @@ namespace SolriRix
             if (args.Length == 0)
                 return format;
 
-            nSubstCount = 0;
             for (; nSubstCount < args.Length; nSubstCount++)
             {
                 format = format.Replace("{" + nSubstCount + "}", args[nSubstCount].ToString());

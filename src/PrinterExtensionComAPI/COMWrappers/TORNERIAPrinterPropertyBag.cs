@@ -98,7 +98,7 @@ namespace PrinterExtensionComAPI.COMWrappers
                 UInt32 size = 0;
                 // Holds one pointer; the COM call writes the address of a CoTaskMem buffer it
                 // allocates into this slot, which starts empty.
-                bufferptr = Marshal.AllocCoTaskMem((int)IntPtr.Size);
+                bufferptr = Marshal.AllocCoTaskMem(IntPtr.Size);
                 Marshal.WriteIntPtr(bufferptr, IntPtr.Zero);
                 m_PropertyBag.GetBytes(bstrName, out size, bufferptr);
                 Byte[] temp = new Byte[size];

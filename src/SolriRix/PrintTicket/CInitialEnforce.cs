@@ -42,14 +42,14 @@ namespace SolriRix.PrintTicket
                 // and 65535 map to key 1.
                 if (num == 0)
                 {
-                    TORNERIAConflict.conflictInitialEnforceTable.TryGetValue((int)0, out flagOfBitAndConflict);
+                    TORNERIAConflict.conflictInitialEnforceTable.TryGetValue(0, out flagOfBitAndConflict);
                     checkFlag = flagOfBitAndConflict.ConflictFlag;
                     bitFlag = flagOfBitAndConflict.BitFlag;
 
                 }
                 else
                 {
-                    TORNERIAConflict.conflictInitialEnforceTable.TryGetValue((int)1, out flagOfBitAndConflict);
+                    TORNERIAConflict.conflictInitialEnforceTable.TryGetValue(1, out flagOfBitAndConflict);
                     checkFlag = flagOfBitAndConflict.ConflictFlag;
                     bitFlag = flagOfBitAndConflict.BitFlag;
 

@@ -42,7 +42,7 @@ namespace SolriRix.PrintTicket
                 // key 0, while 65 (0x41) maps to key 1.
                 if ((num & 0x3F) > 0)
                 {
-                    TORNERIAConflict.conflictTargetTable.TryGetValue((int)1, out flagOfBitAndConflict);
+                    TORNERIAConflict.conflictTargetTable.TryGetValue(1, out flagOfBitAndConflict);
                     checkFlag = flagOfBitAndConflict.ConflictFlag;
                     bitFlag = flagOfBitAndConflict.BitFlag;
                     // When not-recommended conflicts are ignored, the PDF 2.0 bit is cleared from the
@@ -54,7 +54,7 @@ namespace SolriRix.PrintTicket
                 }
                 else
                 {
-                    TORNERIAConflict.conflictTargetTable.TryGetValue((int)0, out flagOfBitAndConflict);
+                    TORNERIAConflict.conflictTargetTable.TryGetValue(0, out flagOfBitAndConflict);
                     checkFlag = flagOfBitAndConflict.ConflictFlag;
                     bitFlag = flagOfBitAndConflict.BitFlag;
                 }

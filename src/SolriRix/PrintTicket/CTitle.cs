@@ -43,13 +43,13 @@ namespace SolriRix.PrintTicket
                 {
                     // A missing key yields zero flags, because TryGetValue's out parameter gets
                     // the default struct.
-                    TORNERIAConflict.conflictTitleTable.TryGetValue((int)1, out flagOfBitAndConflict);
+                    TORNERIAConflict.conflictTitleTable.TryGetValue(1, out flagOfBitAndConflict);
                     checkFlag = flagOfBitAndConflict.ConflictFlag;
                     bitFlag = flagOfBitAndConflict.BitFlag;
                 }
                 else
                 {
-                    TORNERIAConflict.conflictTitleTable.TryGetValue((int)0, out flagOfBitAndConflict);
+                    TORNERIAConflict.conflictTitleTable.TryGetValue(0, out flagOfBitAndConflict);
                     checkFlag = flagOfBitAndConflict.ConflictFlag;
                     bitFlag = flagOfBitAndConflict.BitFlag;
                 }

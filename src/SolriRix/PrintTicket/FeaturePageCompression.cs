@@ -287,7 +287,7 @@ namespace SolriRix.PrintTicket
             }
 
 
-            return (long)hr;
+            return hr;
         }
 
         /// <summary>

@@ -255,7 +255,7 @@ namespace SolriRix.PrintTicket
                 default:
                     return (long)TORNERIA_API.ERR_INTERNAL_ERROR;
             }
-            return (long)hr;
+            return hr;
         }
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace SolriRix.PrintTicket
                 default:
                     return (long)TORNERIA_API.ERR_INTERNAL_ERROR;
             }
-            return (long)hr;
+            return hr;
         }
 
         /// <summary>

@@ -248,7 +248,7 @@ namespace SolriRix.PrintTicket
             }
 
 
-            return (long)hr;
+            return hr;
         }
 
         /// <summary>
@@ -275,7 +275,7 @@ namespace SolriRix.PrintTicket
                     return (long)TORNERIA_API.ERR_INTERNAL_ERROR;
             }
 
-            return (long)hr;
+            return hr;
         }
 
         /// <summary>

@@ -194,7 +194,7 @@ namespace SolriRix.PrintTicket
 										// The reported flag joins the matched bits with the
 										// property's own bitFlag. The returned error comes from
 										// the matched bits alone.
-										conflictedFlag = (long)ret | bitFlag;
+										conflictedFlag = ret | bitFlag;
 										return TORNERIAConflict.GetBitFlagError(ret);
 								}
 						}catch{

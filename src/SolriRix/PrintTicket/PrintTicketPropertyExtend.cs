@@ -195,7 +195,7 @@ namespace SolriRix.PrintTicket
 								}
 								long ret = conflictManageFlag & checkFlag;
 								if(ret > 0){
-										conflictedFlag = (long)ret | bitFlag;
+										conflictedFlag = ret | bitFlag;
 										return TORNERIAConflict.GetBitFlagError(ret);
 								}
 						}catch{
